@@ -178,6 +178,13 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool iniciado;
+
+        // Runs to the first yield now; the host resumes it after each frame's Update.
+        public Coroutine StartCoroutine(System.Collections.IEnumerator routine)
+        {
+            if (routine.MoveNext()) Host.corrotinas.Add((this, routine));
+            return new Coroutine();
+        }
     }
 
     public class Transform : Component
