@@ -625,13 +625,15 @@ public class GerenciaPergunta : MonoBehaviour
 
     /// <summary>
     /// Restarts set p01 at the first question and note. The fields pick up the zeros on the next
-    /// Update.
+    /// Update; the counters restart now.
     /// </summary>
     public void ResetarRosto_1()
     {         
 
         PlayerPrefs.SetInt("perguntaP01", 0);
         PlayerPrefs.SetInt("inFormaP01", 0);
+        Recebe_N_Pergunta = 0;
+        Recebe_N_Informa = 0;
        
        
     }

@@ -631,6 +631,8 @@ public class GerenciaPergunta2 : MonoBehaviour
     {
         PlayerPrefs.SetInt("perguntaP02", 0);
         PlayerPrefs.SetInt("inFormaP02", 0);
+        Recebe_N_Pergunta = 0;
+        Recebe_N_Informa = 0;
        
     }
 }

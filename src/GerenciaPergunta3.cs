@@ -512,6 +512,8 @@ public class GerenciaPergunta3 : MonoBehaviour
     {
         PlayerPrefs.SetInt("perguntaP03", 0);
         PlayerPrefs.SetInt("inFormaP03", 0);
+        Recebe_N_Pergunta = 0;
+        Recebe_N_Informa = 0;
     }
 
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Holds the game-on flag and the era choice, and passes coins and points to the Banco on the same
@@ -54,6 +55,9 @@ public class GerenciadorDoJogo : MonoBehaviour
 
     public void GuardNumeroEpFabrica()
     {
+        // GerenciarFabrica reads the era in the factory scene, build index 1.
+        PlayerPrefs.SetInt("EpocaFabrica", EpocaFabrica);
+        SceneManager.LoadScene(1);
     }
 
     //gerencial se ganhar ou perdeu o jogo guarda e aumenta o valor do banco do jogador

@@ -601,8 +601,8 @@ public class Quiz_Buscas : MonoBehaviour
     {
         if (PainelResultadoVermelho.activeSelf == true)
         {
-            //Desativa o painel Vermelho
-            PainelResultadoVermelho.SetActive(false);
+            //Desativa o painel Vermelho e muda CertoErrado, como o botão voltar
+            BtQuizVoltarP5();
         }
     }
 
@@ -695,5 +695,7 @@ public class Quiz_Buscas : MonoBehaviour
         // Both indexes go back to the first question; the fields follow at the next Update.
         PlayerPrefs.SetInt("perguntaBuscas01", 0);
         PlayerPrefs.SetInt("inFormaBuscas01", 0);
+        Recebe_N_PerguntaB = 0;
+        Recebe_N_InformaB = 0;
     }
 }

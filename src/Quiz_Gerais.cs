@@ -601,8 +601,8 @@ public class Quiz_Gerais : MonoBehaviour
     {
         if (PainelResultadoVermelho.activeSelf == true)
         {
-            //Desativa o painel Vermelho
-            PainelResultadoVermelho.SetActive(false);
+            //Desativa o painel Vermelho e muda CertoErrado, como o botão voltar
+            BtQuizVoltarP6();
         }
     }
 
@@ -695,5 +695,7 @@ public class Quiz_Gerais : MonoBehaviour
         // Both indexes go back to the first question; the fields follow at the next Update.
         PlayerPrefs.SetInt("perguntaGerais01", 0);
         PlayerPrefs.SetInt("inFormaGerais01", 0);
+        Recebe_N_PerguntaG = 0;
+        Recebe_N_InformaG = 0;
     }
 }

@@ -449,7 +449,7 @@ public class Quiz_Teste : MonoBehaviour
     {
         if (PainelResultadoVermelho.activeSelf)
         {
-            PainelResultadoVermelho.SetActive(false);
+            BtQuizVoltarP4();
         }
     }
 
@@ -529,13 +529,15 @@ public class Quiz_Teste : MonoBehaviour
     }
 
     /// <summary>
-    /// Only PlayerPrefs are reset. The fields pick the new values up on the next Update, while
-    /// Recebe_N_Pergunta and Recebe_N_Informa keep their old values.
+    /// The saved indexes and the counters restart at 0. The fields pick the new values up on the
+    /// next Update.
     /// </summary>
     public void ResetarClassifica()
     {
         PlayerPrefs.SetInt("perguntaClass01", 0);
         PlayerPrefs.SetInt("inFormaClass01", 0);
+        Recebe_N_Pergunta = 0;
+        Recebe_N_Informa = 0;
     }
 
 }

@@ -69,27 +69,41 @@ public abstract class Cena
     }
 
     /// <summary>
-    /// The factory's p01 quiz: two questions (answers "Benz" and "Ford"), 10 coins and 4 points a
-    /// right answer, result panels closed.
+    /// The questions of every quiz: each text list F holds "F 0", "F 1" and "F 1" again (the last
+    /// entry stands twice, as the list's header asks), each sprite list three sprites.
     /// </summary>
-    protected static GerenciaPergunta QuizP01()
+    protected static ListaDasPerguntas Perguntas()
     {
         var lista = Com<ListaDasPerguntas>();
-        lista.Perguntas = new List<string> { "Quem patenteou o automóvel?", "Quem criou a linha de montagem?", "-" };
-        lista.Respostas = new List<string> { "Benz", "Ford", "Ford" };
-        lista.Informativo = new List<string> { "Benz, 1886.", "Ford, 1913.", "Ford, 1913." };
-        lista.ImagensQuiz = Enumerable.Range(0, 3).Select(i => new Sprite { name = "patente" + i }).ToList();
-        lista.DicasImagem = Enumerable.Range(0, 3).Select(i => new Sprite { name = "dica" + i }).ToList();
-        var quiz = Ligar(Desligado<GerenciaPergunta>());
-        quiz.BancoPerguntas = lista;
-        quiz.ImagemZoomPatente = Desligado<ZoomQuizPatente>();
-        quiz.ValorTotalPerguntasP01 = 2;
-        quiz.ValorTotalInformaP01 = 2;
-        quiz.valor_moeda_epc1 = 10;
-        quiz.valor_Pontos_epc1 = 4;
-        quiz.PainelResultadoVerde.SetActive(false);
-        quiz.PainelResultadoVermelho.SetActive(false);
-        quiz.Quiz_Completo.SetActive(false);
+        foreach (FieldInfo campo in typeof(ListaDasPerguntas).GetFields())
+        {
+            if (campo.FieldType == typeof(List<string>))
+                campo.SetValue(lista, new List<string> { campo.Name + " 0", campo.Name + " 1", campo.Name + " 1" });
+            else if (campo.FieldType == typeof(List<Sprite>))
+                campo.SetValue(lista, Enumerable.Range(0, 3).Select(i => new Sprite { name = campo.Name + " " + i }).ToList());
+        }
+        return lista;
+    }
+
+    /// <summary>
+    /// A quiz of the factory or the map wired as its scene holds it: two questions and two notes,
+    /// 10 coins and 4 points a right answer, result and completion panels closed.
+    /// </summary>
+    protected static T Quiz<T>(ListaDasPerguntas lista, Transform pai = null) where T : MonoBehaviour, new()
+    {
+        var quiz = Ligar(Desligado<T>());
+        foreach (FieldInfo campo in typeof(T).GetFields())
+        {
+            if (campo.FieldType == typeof(ListaDasPerguntas)) campo.SetValue(quiz, lista);
+            else if (campo.FieldType == typeof(ZoomQuizPatente)) campo.SetValue(quiz, Desligado<ZoomQuizPatente>());
+            else if (campo.FieldType == typeof(List<GameObject>)) campo.SetValue(quiz, Objetos(3));
+            else if (campo.Name.StartsWith("ValorTotal")) campo.SetValue(quiz, 2);
+            else if (campo.Name.StartsWith("valor_moeda")) campo.SetValue(quiz, 10);
+            else if (campo.Name.StartsWith("valor_Pontos")) campo.SetValue(quiz, 4);
+            else if (campo.Name.StartsWith("PainelResultado") || campo.Name == "Quiz_Completo")
+                ((GameObject)campo.GetValue(quiz)).SetActive(false);
+        }
+        quiz.transform.parent = pai;
         quiz.gameObject.SetActive(true);
         return quiz;
     }

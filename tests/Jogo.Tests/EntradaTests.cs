@@ -170,9 +170,9 @@ public class RegistroTests : ComServidor
         chegada.SendMessage("OnTriggerEnter2D", carro);
 
         // A quiz answer, then the card order revealed.
-        var quiz = QuizP01();
+        var quiz = Quiz<GerenciaPergunta>(Perguntas());
         Host.Frame();
-        quiz.RespostaJogador.text = "benz";
+        quiz.RespostaJogador.text = "respostas 0";
         quiz.Respondeu();
         var cartas = Desligado<Tecnologia_Era3>();
         cartas.Cards_Verde = Objetos(5);
@@ -180,15 +180,17 @@ public class RegistroTests : ComServidor
         cartas.Revelar_GanharPontosCartas();
         Host.Settle();
 
-        Assert.Equal(new[] { "corrida", "quiz", "tecnologia" }, servidor.Registros.Select(r => r.caminho));
-        var corrida = servidor.Registros[0].corpo;
+        // Sent at once, they may arrive in any order.
+        var registros = servidor.Registros.ToDictionary(r => r.caminho, r => r.corpo);
+        Assert.Equal(new[] { "corrida", "quiz", "tecnologia" }, registros.Keys.OrderBy(c => c));
+        var corrida = registros["corrida"];
         Assert.True(corrida.GetProperty("venceu").GetBoolean());
         Assert.Equal(3, corrida.GetProperty("carro").GetInt32());
         Assert.Equal(30, corrida.GetProperty("pontos").GetInt32());
-        var resposta = servidor.Registros[1].corpo;
+        var resposta = registros["quiz"];
         Assert.Equal("p01", resposta.GetProperty("quiz").GetString());
-        Assert.Equal("benz", resposta.GetProperty("resposta").GetString());
-        Assert.Equal("Benz", resposta.GetProperty("correta").GetString());
+        Assert.Equal("respostas 0", resposta.GetProperty("resposta").GetString());
+        Assert.Equal("Respostas 0", resposta.GetProperty("correta").GetString());
 
         var placar = Placar();
         placar.MostrarPlacar();
