@@ -19,7 +19,8 @@ public abstract class Cena
 
     /// <summary>
     /// Gives each public field still empty of the types a scene wires (objects, texts, images,
-    /// input fields, sprites, renderers) a new object of its own, active, named after the field.
+    /// input fields, buttons, sprites, renderers, rect transforms) a new object of its own, active,
+    /// named after the field.
     /// </summary>
     protected static T Ligar<T>(T componente) where T : Component
     {
@@ -33,6 +34,8 @@ public abstract class Cena
             else if (campo.FieldType == typeof(InputField)) valor = Com<InputField>(campo.Name);
             else if (campo.FieldType == typeof(SpriteRenderer)) valor = Com<SpriteRenderer>(campo.Name);
             else if (campo.FieldType == typeof(Sprite)) valor = new Sprite { name = campo.Name };
+            else if (campo.FieldType == typeof(RectTransform)) valor = new GameObject(campo.Name).transform;
+            else if (campo.FieldType == typeof(Button)) valor = Com<Image>(campo.Name).gameObject.AddComponent<Button>();
             if (valor != null) campo.SetValue(componente, valor);
         }
         return componente;

@@ -1,0 +1,328 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class CorridaTests : ComServidor
+{
+    // The race scene: the light, the finish line at x 30, the car manager with 13 cars (car 0 is
+    // the player's, a one-gear car), the computer cars (0 drives), the mini map, the results.
+    GerenciadorDoJogo jogo;
+    Banco banco;
+    LuzSemaforo luz;
+    Chegada chegada;
+    GerenciadorCarros gc;
+    Carro_Jogador carro;
+    Carro_Maquina maquina;
+    MiniMapa mapa;
+    InformaResultado resultado;
+    bool jogadorChegou, maquinaChegou;
+
+    void Pista(int dificuldade, float aceleracaoMaquina)
+    {
+        PlayerPrefs.SetInt("Dificuldade", dificuldade);
+        var controle = ControleDoJogo();
+        jogo = controle.GetComponent<GerenciadorDoJogo>();
+        banco = controle.GetComponent<Banco>();
+        luz = Ligar(Desligado<LuzSemaforo>());
+        luz.PersonagemTutorial.SetActive(false);
+        luz.Luz = Objetos(6);
+        luz.Luz.ForEach(l => l.SetActive(false));
+
+        chegada = Ligar(Desligado<Chegada>());
+        chegada.tag = "chegada1";
+        chegada.gameObject.AddComponent<PolygonCollider2D>();
+        chegada.transform.position = new Vector3(30, 0);
+        chegada.GJ = jogo;
+        chegada.TempoIniciado = luz;
+        chegada.Vitoria.SetActive(false);
+        chegada.Perdeu.SetActive(false);
+        chegada.MotorPara.SetActive(false);
+        chegada.TempoCarroParou = 0;
+
+        gc = Ligar(Desligado<GerenciadorCarros>());
+        foreach (var campo in typeof(GerenciadorCarros).GetFields().Where(c => c.FieldType == typeof(List<GameObject>)))
+            campo.SetValue(gc, Objetos(13));
+        gc.Bt_Carro_Ok.ForEach(b => b.SetActive(false));
+        gc.NomeCarroDeletar = Enumerable.Range(0, 13).Select(i => "Carro " + i).ToList();
+        gc.PainelPausar.SetActive(false);
+        gc.PainelResultadoCorrida = new List<GameObject> { chegada.Vitoria, chegada.Perdeu };
+        chegada.GC = gc;
+
+        carro = Ligar(Desligado<Carro_Jogador>("CarroJogador"));
+        carro.tag = "CarroJogador";
+        carro.gameObject.AddComponent<BoxCollider2D>();
+        carro.CorpoCarro = carro.Corpo = carro.gameObject.AddComponent<Rigidbody2D>();
+        carro.chegada = chegada;
+        carro.luz = luz;
+        carro.PainelCarros = new List<GameObject>();
+        carro.NumeroDoCarro_J = 1;
+        carro.ListaVelocidade_RPM_Ponteiro = new List<float> { 100, 20 };
+        carro.ListaVelocidadeKmhPonteiro = new List<float> { 1 };
+        carro.VelocidadeCorpoPorMarcha = new List<float> { 1 };
+        carro.LimitevelocidadePorMacha = new List<int> { 10 };
+        carro.DivideVelocidade_Rpm = 200;
+        carro.Angulo_RPM_Maximo = 160;
+        carro.DivideVelocidade_Kmh = 1;
+        carro.Angulo_KMH_Maximo = 180;
+        carro.VelocidadeForcaDiminui_RPM = 300;
+        carro.VantagemVerde_Antes = 2;
+        carro.DivideDigital = carro.DivideDigitalCarroFacil = 0.04f;
+        carro.Velo_Roda_Carro = 0.2f;
+        carro.VelocPonteiroKM_carrosMoveFacil = 1;
+        carro.AnguloMaximoPonteiroFacil = 0.8f;
+        carro.MoverCarroFacil = 10;
+        carro.AddVeloc_PadraoKmFacil = 2;
+        carro.VelocPonteiroRPM_carrosFacil = carro.RPM_AntesLargadaFacil = 50;
+        gc.CarroJogadorCorrida[0] = carro.gameObject;
+        gc.carros = new List<Carro_Jogador> { carro };
+        chegada.carros = new List<Carro_Jogador> { carro };
+
+        var escolha = Ligar(Desligado<EscolhaCarro>());
+        escolha.Bt_Carro = new List<Button>();
+        escolha.TamanhoCorrida = Varios<Text>(3);
+        var alterar = Desligado<AlterarCarroMaquina>();
+        alterar.chegada = chegada;
+        alterar.carroescolhido = escolha;
+        alterar.CarroMaquinas = Objetos(13);
+        alterar.BloqueioSelecaoCarro = Varios<Image>(13);
+        alterar.CadeadoBloqueio = Objetos(13);
+        var objetoMaquina = alterar.CarroMaquinas[0];
+        objetoMaquina.tag = "CarroMaquina";
+        objetoMaquina.SetActive(false);
+        objetoMaquina.transform.position = new Vector3(0, 2);
+        objetoMaquina.AddComponent<BoxCollider2D>();
+        maquina = objetoMaquina.AddComponent<Carro_Maquina>();
+        maquina.CorpoMaquina = objetoMaquina.AddComponent<Rigidbody2D>();
+        maquina.luz = luz;
+        maquina.VelocidadeMaquina = aceleracaoMaquina;
+        maquina.LimitadorAccMaquina = aceleracaoMaquina * 2;
+
+        mapa = Ligar(Desligado<MiniMapa>());
+        mapa.chegada = chegada;
+        mapa.LinhaChegada = chegada.transform;
+        mapa.CarroMaquina = alterar;
+        mapa.CarroJogador = gc;
+
+        resultado = Ligar(Desligado<InformaResultado>());
+        resultado.GC = gc;
+        resultado.chegada = chegada;
+        resultado.minimapa = mapa;
+
+        var rodaJogador = Desligado<roda_Carro>();
+        rodaJogador.gameObject.AddComponent<Animator>();
+        rodaJogador.Carro = carro;
+        rodaJogador.transform.parent = carro.transform;
+        var rodaMaquina = Desligado<RodaMaquina>();
+        rodaMaquina.gameObject.AddComponent<Animator>();
+        rodaMaquina.Carro = maquina;
+        rodaMaquina.transform.parent = maquina.transform;
+
+        foreach (Component c in new Component[] { luz, chegada, gc, escolha, alterar, mapa, resultado, rodaJogador, rodaMaquina })
+            c.gameObject.SetActive(true);
+        gc.AtivarButtonUsado(0);
+        Host.Frame();
+    }
+
+    // Runs frames as the engine does; a car reaching the line sends the finish line its trigger.
+    void Correr(int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            Host.Frame();
+            if (!jogadorChegou && chegada.gameObject.activeSelf && carro.gameObject.activeInHierarchy && carro.transform.position.x >= 30)
+            {
+                jogadorChegou = true;
+                chegada.SendMessage("OnTriggerEnter2D", carro.GetComponent<Collider2D>());
+            }
+            if (!maquinaChegou && chegada.gameObject.activeSelf && maquina.transform.position.x >= 30)
+            {
+                maquinaChegou = true;
+                chegada.SendMessage("OnTriggerEnter2D", maquina.GetComponent<Collider2D>());
+            }
+        }
+    }
+
+    [Fact]
+    public void J07_contagem_semaforo_carro_do_computador_relogio_minimapa_e_derrota()
+    {
+        Pista(0, 10);
+        luz.PersonagemTutorial.SetActive(true);
+        float parado = luz.tempo;
+        Correr(150);
+        Assert.Equal(parado, luz.tempo);
+        luz.PersonagemTutorial.SetActive(false);
+
+        Correr(95);
+        Assert.False(luz.Luz[0].activeSelf);
+        Correr(10);
+        Assert.True(luz.Luz[0].activeSelf && luz.Luz[1].activeSelf);
+        Correr(50);
+        Assert.False(luz.Luz[0].activeSelf);
+        Assert.True(luz.Luz[2].activeSelf && luz.Luz[3].activeSelf);
+        Correr(50);
+        Assert.True(luz.Luz[4].activeSelf && luz.Luz[5].activeSelf);
+        Assert.True(luz.Semaforo.activeSelf);
+        Assert.False(luz.GetLargada());
+        Assert.Equal(0, maquina.transform.position.x);
+        Assert.Equal("", chegada.Tempo.text);
+
+        // At 4.7 s the light goes out and the computer drives.
+        Correr(40);
+        Assert.False(luz.Semaforo.activeSelf);
+        Assert.True(luz.GetLargada());
+        Assert.True(maquina.transform.position.x > 0);
+        Assert.True(maquina.GetComponentsInChildren<Animator>()[0].GetBool("RodaMaquinaGira"));
+        Assert.True(mapa.mapa1Maquina.fillAmount > 0.01f);
+        Assert.Equal(0.01f, mapa.mapa2Jogador.fillAmount, 3);
+
+        Correr(200);
+        Assert.True(maquinaChegou);
+        Assert.True(chegada.Perdeu.activeSelf);
+        Assert.False(chegada.Vitoria.activeSelf);
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(chegada.contagem.ToString("00.00"), chegada.Tempo.text);
+        Assert.True(chegada.contagem > 2);
+    }
+
+    // Runs the countdown out (4.7 s).
+    void Largada()
+    {
+        Correr(240);
+        Assert.True(luz.GetLargada());
+    }
+
+    [Fact]
+    public void J08_modo_facil_segurando_A_o_jogador_vence_e_a_corrida_e_registrada()
+    {
+        Pista(1, 0.2f);
+        ServidorJogo.Instancia.EntrarVisitante("Zé", "Escola Norte", erro => { });
+        Host.Settle();
+        Largada();
+        Assert.Equal("0", carro.KMH_Digital.text);
+
+        Host.Hold(KeyCode.A);
+        Correr(50);
+        // 1 a second up to 0.8 (one step over at most): "20" on the 0.04 divisor; the body at
+        // that speed x (10 + 2).
+        Assert.Equal("20", carro.KMH_Digital.text);
+        Assert.InRange(carro.CorpoCarro.linearVelocity.x, 9.6f, 9.9f);
+        Assert.Equal(Color.green, carro.A.image.color);
+        Assert.True(carro.transform.position.x > 3);
+        var roda = carro.GetComponentsInChildren<Animator>()[0];
+        Assert.True(roda.GetBool("RodaJogadorGira"));
+        Assert.Equal(carro.VelocidadePadrao_KMH / 0.2f, roda.speed, 3);
+
+        Correr(300);
+        Assert.True(jogadorChegou);
+        Assert.True(chegada.Vitoria.activeSelf);
+        Assert.False(chegada.Perdeu.activeSelf);
+        Host.Settle();
+        var corrida = servidor.Registros.Single(r => r.caminho == "corrida").corpo;
+        Assert.True(corrida.GetProperty("venceu").GetBoolean());
+        Assert.Equal(0, corrida.GetProperty("carro").GetInt32());
+    }
+
+    [Fact]
+    public void J08_com_marchas_A_e_M_na_faixa_do_ponteiro_o_jogador_vence()
+    {
+        Pista(0, 0.2f);
+        Largada();
+        Host.Hold(KeyCode.A);
+        Correr(20);
+        // In neutral only the engine revs: no speed.
+        Assert.Equal(0, carro.VelocidadePadrao_KMH);
+        Assert.Equal("0", carro.MostraMarcha.text);
+
+        // M while the needle is in the band before the yellow one: first gear, with the advantage.
+        int espera = 0;
+        while (carro.Ponteiro_Rpm.localEulerAngles.z <= 86 && espera++ < 200) Correr(1);
+        Assert.True(carro.Ponteiro_Rpm.localEulerAngles.z < 104);
+        Host.Press(KeyCode.M);
+        Correr(1);
+        Assert.Equal(2, carro.ModificaVelocidade);
+        Correr(60);
+        Assert.Equal("1", carro.MostraMarcha.text);
+        Assert.Equal("20", carro.KMH_Digital.text);
+        Assert.True(carro.transform.position.x > 3);
+
+        Correr(300);
+        Assert.True(jogadorChegou);
+        Assert.False(carro.ParouMotor);
+        Assert.True(chegada.Vitoria.activeSelf);
+        Assert.Equal(0, Time.timeScale);
+    }
+
+    [Fact]
+    public void J09_motor_tempo_demais_no_vermelho_para_e_perde_depois_de_2_5_s()
+    {
+        Pista(0, 0.2f);
+        carro.ListaVelocidade_RPM_Ponteiro[0] = 300;
+        Largada();
+        Host.Hold(KeyCode.A);
+        Correr(40);
+        Assert.Equal((Color)new Color32(255, 0, 0, 255), carro.Luz_Perigo.color);
+        Assert.False(carro.ParouMotor);
+        Correr(20);
+        Assert.True(carro.ParouMotor);
+        Assert.False(chegada.MotorPara.activeSelf);
+
+        // The warning shows from 1 s stalled, the loss comes after 2.5 s.
+        Correr(70);
+        Assert.True(chegada.MotorPara.activeSelf);
+        Assert.False(chegada.Perdeu.activeSelf);
+        Correr(60);
+        Assert.True(chegada.Perdeu.activeSelf);
+        Assert.False(chegada.MotorPara.activeSelf);
+        Assert.Equal(0, Time.timeScale);
+    }
+
+    [Fact]
+    public void J10_resultado_da_corrida_e_premio_no_banco()
+    {
+        Pista(1, 0.2f);
+        var premio = Ligar(Desligado<Pontos_Moedas>());
+        premio.GJ = jogo;
+        premio.PainelVitoria = chegada.Vitoria;
+        premio.valor_moeda_Carro = 5;
+        premio.valor_Pontos_epc1 = 2;
+        Largada();
+        Host.Hold(KeyCode.A);
+        Correr(400);
+        Assert.True(chegada.Vitoria.activeSelf);
+
+        // Car 0 wins 4 coins and 1 point, handed to the Banco once.
+        Correr(5);
+        Assert.Equal("Tempo: " + chegada.contagem.ToString("00.00"), resultado.ResultadoTempo.text);
+        Assert.Equal("4", resultado.ResultadoMoedaGanha.text);
+        Assert.Equal("Pontos: 1", resultado.ResultadoPontoGanho.text);
+        Assert.Equal("Distância: 30 metros", resultado.ResultadoDistancia.text);
+        Assert.Equal("0", resultado.ResultadoMoedaGanhaDerrota.text);
+        Assert.Equal(4, banco.InformaValorNoBanco());
+        Assert.Equal(1, banco.InformaValorNoBancoPonto());
+
+        // The era's own reward: shown on the victory panel, handed over on the second enable.
+        premio.VerificarVitoria();
+        Assert.Equal("Ganhou 5 Moedas", premio.MoedaGanha.text);
+        Assert.Equal("Ganhou 2 Pontos", premio.PontoGanho.text);
+        Assert.Equal(Color.yellow, premio.BarraMoedas.color);
+        for (int vez = 0; vez < 3; vez++)
+        {
+            premio.gameObject.SetActive(true);
+            premio.gameObject.SetActive(false);
+        }
+        Assert.Equal(9, banco.InformaValorNoBanco());
+        Assert.Equal(3, banco.InformaValorNoBancoPonto());
+
+        // The cars back to their start spots, the finish line placed for the next race.
+        var reset = Com<Resetar_Corrida_Carros>();
+        reset.CarrosJogador = gc.CarroJogadorCorrida;
+        reset.ResetarCarroJogador();
+        Assert.Equal(new Vector3(-3.56f, 0.13f, 0), carro.transform.position);
+        var posicao = Com<Pos_chegada>();
+        posicao.PosChegada = chegada.transform;
+        posicao.PosicaoChegada(500);
+        Assert.Equal(new Vector3(500, 0, 0), chegada.transform.localPosition);
+    }
+}
