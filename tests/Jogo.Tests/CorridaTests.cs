@@ -19,6 +19,20 @@ public class CorridaTests : ComServidor
     InformaResultado resultado;
     bool jogadorChegou, maquinaChegou;
 
+    // The car manager with 13 cars, none chosen yet, the track shown, no panel open.
+    static GerenciadorCarros Garagem()
+    {
+        var gc = Ligar(Desligado<GerenciadorCarros>());
+        foreach (var campo in typeof(GerenciadorCarros).GetFields().Where(c => c.FieldType == typeof(List<GameObject>)))
+            campo.SetValue(gc, Objetos(13));
+        gc.Bt_Carro_Ok.ForEach(b => b.SetActive(false));
+        gc.NomeCarroDeletar = Enumerable.Range(0, 13).Select(i => "Carro " + i).ToList();
+        gc.PainelPausar.SetActive(false);
+        gc.PainelResultadoCorrida = Objetos(2);
+        gc.PainelResultadoCorrida.ForEach(p => p.SetActive(false));
+        return gc;
+    }
+
     void Pista(int dificuldade, float aceleracaoMaquina)
     {
         PlayerPrefs.SetInt("Dificuldade", dificuldade);
@@ -41,12 +55,7 @@ public class CorridaTests : ComServidor
         chegada.MotorPara.SetActive(false);
         chegada.TempoCarroParou = 0;
 
-        gc = Ligar(Desligado<GerenciadorCarros>());
-        foreach (var campo in typeof(GerenciadorCarros).GetFields().Where(c => c.FieldType == typeof(List<GameObject>)))
-            campo.SetValue(gc, Objetos(13));
-        gc.Bt_Carro_Ok.ForEach(b => b.SetActive(false));
-        gc.NomeCarroDeletar = Enumerable.Range(0, 13).Select(i => "Carro " + i).ToList();
-        gc.PainelPausar.SetActive(false);
+        gc = Garagem();
         gc.PainelResultadoCorrida = new List<GameObject> { chegada.Vitoria, chegada.Perdeu };
         chegada.GC = gc;
 
@@ -324,5 +333,93 @@ public class CorridaTests : ComServidor
         posicao.PosChegada = chegada.transform;
         posicao.PosicaoChegada(500);
         Assert.Equal(new Vector3(500, 0, 0), chegada.transform.localPosition);
+    }
+
+    [Fact]
+    public void J11_escolha_do_carro_carro_salvo_pista_adversario_e_vagas()
+    {
+        // The car saved last time comes back when none is chosen.
+        PlayerPrefs.SetInt("CarroSelecionado", 3);
+        var garagem = Garagem();
+        garagem.carros = Enumerable.Range(0, 4).Select(i => Desligado<Carro_Jogador>()).ToList();
+        garagem.gameObject.SetActive(true);
+        Host.Frame();
+        Assert.True(garagem.Bt_Carro_Ok[3].activeSelf);
+        Assert.Equal("Carro 3", garagem.MostrarNomeDoCarro.text);
+        Assert.True(garagem.CarroJogadorCorrida[3].activeSelf);
+        Assert.False(garagem.InfomacaoPintura.activeSelf);
+
+        garagem.AtivarButtonUsado(5);
+        Host.Frame();
+        Assert.Equal(new[] { 5 }, Enumerable.Range(0, 13).Where(i => garagem.Bt_Carro_Ok[i].activeSelf));
+        Assert.Equal(new[] { 5 }, Enumerable.Range(0, 13).Where(i => garagem.CarroJogadorCorrida[i].activeSelf));
+        Assert.Equal("Carro 5", garagem.MostrarNomeDoCarro.text);
+        Assert.Equal(5, PlayerPrefs.GetInt("CarroSelecionado"));
+
+        // The camera trails the chosen car by 4.5.
+        garagem.CarroJogadorCorrida[5].transform.position = new Vector3(10, 0);
+        Host.Frame();
+        Assert.Equal(new Vector3(14.5f, 0, -100), garagem.Camera.transform.position);
+
+        // The selection screen: the chosen car enlarged, the track length, the opponent, the slots.
+        var escolha = Ligar(Desligado<EscolhaCarro>());
+        escolha.Bt_Carro = Enumerable.Range(0, 13).Select(i => Com<Image>().gameObject.AddComponent<Button>()).ToList();
+        escolha.Carro = Objetos(13).Select(o => o.transform).ToList();
+        escolha.TamanhoCorrida = Varios<Text>(3);
+        var alterar = Desligado<AlterarCarroMaquina>();
+        alterar.chegada = Desligado<Chegada>();
+        alterar.chegada.NumeroChegadaVitoria = 1;
+        alterar.carroescolhido = escolha;
+        alterar.CarroMaquinas = Objetos(13);
+        alterar.BloqueioSelecaoCarro = Varios<Image>(13);
+        alterar.CadeadoBloqueio = Objetos(13);
+        var vagas = Desligado<SalvarListaCorrida>();
+        vagas.carroescolhido = escolha;
+        vagas.CarroMaquinas = Objetos(13);
+        vagas.BloqueioSelecaoCarro = Varios<Image>(13);
+        vagas.CadeadoBloqueio = Objetos(13);
+        foreach (Component c in new Component[] { escolha, alterar, vagas }) c.gameObject.SetActive(true);
+        Host.Frame();
+
+        escolha.bt_Escolha(6);
+        escolha.TamanhoPista(800);
+        alterar.VerificaCarroAtivoCorrida(3);
+        Host.Frame(2);
+        Assert.Equal(new Vector3(-1.5f, 1.5f, 0), escolha.Carro[6].localScale);
+        Assert.Equal(new Vector3(-1, 1, 0), escolha.Carro[0].localScale);
+        Assert.False(escolha.BloqueioIniciar.activeSelf);
+        Assert.Equal("800 Metros", escolha.TamanhoCorrida[1].text);
+        Assert.Equal(new[] { 6 }, Enumerable.Range(0, 13).Where(i => alterar.CarroMaquinas[i].activeSelf));
+        // Three cars plus one victory: slot 4 opens, and the saved count opens slots 0 to 3.
+        Assert.Equal(4, PlayerPrefs.GetInt("DesbloqueioCorridaSave"));
+        Assert.False(alterar.CadeadoBloqueio[4].activeSelf);
+        Assert.False(alterar.BloqueioSelecaoCarro[4].enabled);
+        Assert.Equal(new[] { false, false, false, false, true }, vagas.CadeadoBloqueio.Take(5).Select(c => c.activeSelf));
+    }
+
+    [Fact]
+    public void J13_pausar_voltar_e_sair()
+    {
+        Pista(1, 0.2f);
+        Largada();
+        Host.Hold(KeyCode.A);
+        Correr(30);
+        gc.PainelPausar.SetActive(true);
+        jogo.PausarJogo();
+        Assert.False(jogo.EstadoDoJogo());
+        float x = carro.transform.position.x;
+        Correr(20);
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(x, carro.transform.position.x);
+
+        gc.PainelPausar.SetActive(false);
+        jogo.VoltarJogo();
+        Correr(5);
+        Assert.True(jogo.EstadoDoJogo());
+        Assert.Equal(1, Time.timeScale);
+        Assert.True(carro.transform.position.x > x);
+
+        jogo.Sair();
+        Assert.True(Host.QuitCalled);
     }
 }
