@@ -82,22 +82,6 @@ public class CartasTests : ComServidor
     static MonoBehaviour Adicionar(GameObject objeto, string classe) =>
         (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(Type.GetType(classe + ", Jogo")).Invoke(objeto, null);
 
-    // The player drags a card with the mouse to a point and lets go; the slot pulls it in.
-    static void Arrastar(MonoBehaviour carta, Vector3 destino)
-    {
-        Vector3 inicio = carta.transform.position;
-        Host.MoveMouse(inicio.x, inicio.y);
-        carta.SendMessage("OnMouseDown");
-        Host.MoveMouse(destino.x, destino.y);
-        for (int i = 0; i < 40; i++)
-        {
-            carta.SendMessage("OnMouseDrag");
-            Host.Frame();
-        }
-        carta.SendMessage("OnMouseUp");
-        Host.Frame(10);
-    }
-
     // The slot (1 to 5) that the card dealt at position i belongs in: the cards go by year.
     int VagaCerta(int i) => lista.Card_davez.OrderBy(id => id).ToList().IndexOf(lista.Card_davez[i]) + 1;
 

@@ -62,6 +62,22 @@ public abstract class Cena
     protected static List<T> Varios<T>(int quantos) where T : Component, new() =>
         Enumerable.Range(0, quantos).Select(i => Com<T>(typeof(T).Name + i)).ToList();
 
+    // The player drags a card with the mouse to a point and lets go; the slot pulls it in.
+    protected static void Arrastar(MonoBehaviour carta, Vector3 destino)
+    {
+        Vector3 inicio = carta.transform.position;
+        Host.MoveMouse(inicio.x, inicio.y);
+        carta.SendMessage("OnMouseDown");
+        Host.MoveMouse(destino.x, destino.y);
+        for (int i = 0; i < 40; i++)
+        {
+            carta.SendMessage("OnMouseDrag");
+            Host.Frame();
+        }
+        carta.SendMessage("OnMouseUp");
+        Host.Frame(10);
+    }
+
     /// <summary>The object tagged GameController, holding GerenciadorDoJogo and Banco.</summary>
     protected static GameObject ControleDoJogo()
     {
