@@ -60,4 +60,44 @@ public class OficinaTests : Cena
         Assert.Equal(new[] { false, false, true }, botoes.Bt_Ligado.Select(o => o.activeSelf));
         Assert.Equal(new[] { true, true, false }, botoes.Bt_Desligado.Select(o => o.activeSelf));
     }
+
+    [Fact]
+    public void J29_carrossel_da_oficina_e_rodas()
+    {
+        var oficina = Ligar(Desligado<MoverCarroOficina>());
+        oficina.FileiraOficina = Com<MovimentarRodaOficina>();
+        oficina.FileiraOficina.RodasDosCarros = Varios<Animator>(29);
+        oficina.FileiraCarro = Com<Animator>("FileiraCarro");
+        oficina.FileiraNomeCarro = Com<Animator>("FileiraNomeCarro");
+        oficina.FileiraBtCentro = Com<Animator>("FileiraBtCentro");
+        oficina.CenarioDasEpocas = Objetos(3);
+        oficina.CenarioDasEpocas[1].SetActive(false);
+        oficina.CenarioDasEpocas[2].SetActive(false);
+        oficina.FichaCarro = Objetos(13);
+        oficina.FichaCarroAnima = Varios<Animator>(13);
+        oficina.gameObject.SetActive(true);
+        Host.Frame();
+        Assert.True(oficina.BloqueadorBtao.activeSelf);
+        oficina.BotaoDireita();
+        Assert.Equal(0, oficina.NumeroPosicao);
+
+        // In the first era the row goes up to the fifth car.
+        for (int i = 0; i < 5; i++) oficina.BotaoEsquerda();
+        Host.Frame();
+        Assert.Equal(4, oficina.NumeroPosicao);
+        Assert.Equal(new[] { "carro1e2", "carro2e3", "carro3e4", "carro4e5" }, oficina.FileiraCarro.triggers);
+        Assert.Equal(oficina.FileiraCarro.triggers, oficina.FileiraBtCentro.triggers);
+        Assert.All(oficina.FileiraOficina.RodasDosCarros, r => Assert.Equal(Enumerable.Repeat("GiraEsquerda", 4), r.triggers));
+        Assert.Equal(new[] { 4 }, Enumerable.Range(0, 13).Where(i => oficina.FichaCarro[i].activeSelf));
+        Assert.Equal("VisorAtivo", oficina.FichaCarroAnima[4].triggers.Single());
+        Assert.False(oficina.BloqueadorBtao.activeSelf);
+
+        for (int i = 0; i < 4; i++) oficina.BotaoDireita();
+        Host.Frame();
+        Assert.Equal(0, oficina.NumeroPosicao);
+        Assert.Equal(new[] { "carro2v1", "carro1parado" }, oficina.FileiraNomeCarro.triggers.TakeLast(2));
+        Assert.Equal("GiraDireita", oficina.FileiraOficina.RodasDosCarros[28].triggers.Last());
+        Assert.True(oficina.FichaCarro[0].activeSelf);
+        Assert.True(oficina.BloqueadorBtao.activeSelf);
+    }
 }
