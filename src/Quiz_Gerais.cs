@@ -601,7 +601,7 @@ public class Quiz_Gerais : MonoBehaviour
     {
         if (PainelResultadoVermelho.activeSelf == true)
         {
-            //Desativa o painel Vermelho e muda CertoErrado, como o botão voltar
+            //Desativa o painel Vermelho
             BtQuizVoltarP6();
         }
     }

@@ -20,26 +20,36 @@ public class EntradaTests : ComServidor
         Host.Frame();
     }
 
+    void EntrarComConta(string senha = "carro1908")
+    {
+        logar.Email.text = "ana@escola.br";
+        logar.Senha.text = senha;
+        logar.LoginClick();
+        Host.Settle();
+    }
+
+    void EntrarComoVisitante(string apelido, string escola = "Escola Norte")
+    {
+        logar.Apelido.text = apelido;
+        logar.Escola.text = escola;
+        logar.VisitanteClick();
+        Host.Settle();
+    }
+
     [Fact]
     public void J01_entrar_com_conta_senha_errada_e_campo_vazio()
     {
         TelaDeEntrada();
-        logar.Email.text = "ana@escola.br";
-        logar.LoginClick();
-        Host.Settle();
+        EntrarComConta("");
         Assert.Equal("Digite o e-mail e a senha.", logar.ErrorMessage.text);
         Assert.Null(ServidorJogo.Atual);
 
-        logar.Senha.text = "errada";
-        logar.LoginClick();
-        Host.Settle();
+        EntrarComConta("errada");
         Assert.Equal("E-mail ou senha incorretos.", logar.ErrorMessage.text);
         Assert.Equal("E-mail ou senha incorretos.", logar.ErrorMessage2.text);
         Assert.False(logar.FechaTela.activeSelf);
 
-        logar.Senha.text = "carro1908";
-        logar.LoginClick();
-        Host.Settle();
+        EntrarComConta();
         Assert.Equal("Ana", nome.Texto.text);
         Assert.False(logar.BTLogar.activeSelf);
         Assert.Equal("Trocar jogador", logar.TextoTrocar.text);
@@ -52,15 +62,11 @@ public class EntradaTests : ComServidor
     public void J02_entrar_como_visitante_e_apelido_vazio()
     {
         TelaDeEntrada();
-        logar.VisitanteClick();
-        Host.Settle();
+        EntrarComoVisitante("");
         Assert.Equal("Digite o apelido.", logar.ErrorMessage.text);
         Assert.Equal("Visitante", nome.Texto.text);
 
-        logar.Apelido.text = " Zé ";
-        logar.Escola.text = "Escola Norte";
-        logar.VisitanteClick();
-        Host.Settle();
+        EntrarComoVisitante(" Zé ");
         Assert.Equal("Zé", nome.Texto.text);
         Assert.Equal("Entrar", logar.TextoTrocar.text);
         Assert.True(logar.BTLogar.activeSelf);
@@ -78,10 +84,7 @@ public class EntradaTests : ComServidor
     public void J04_sair_e_trocar_jogador()
     {
         TelaDeEntrada();
-        logar.Email.text = "ana@escola.br";
-        logar.Senha.text = "carro1908";
-        logar.LoginClick();
-        Host.Settle();
+        EntrarComConta();
         string token = ServidorJogo.Atual.token;
         Assert.True(servidor.SessaoAberta(token));
 
@@ -92,9 +95,7 @@ public class EntradaTests : ComServidor
         Assert.True(logar.BTLogar.activeSelf);
         Assert.Equal("Entrar", logar.TextoTrocar.text);
 
-        logar.Apelido.text = "Zé";
-        logar.VisitanteClick();
-        Host.Settle();
+        EntrarComoVisitante("Zé");
         logar.TelaEntrar.SetActive(false);
         logar.SairClick();
         Assert.False(logar.TelaPlacar.activeSelf);
@@ -110,16 +111,10 @@ public class EntradaTests : ComServidor
     public void J05_placar_por_pontos_e_servidor_fora()
     {
         TelaDeEntrada();
-        logar.Apelido.text = "Zé";
-        logar.Escola.text = "Escola Norte";
-        logar.VisitanteClick();
-        Host.Settle();
+        EntrarComoVisitante("Zé");
         PlayerPrefs.SetInt("meusPontos", 40);
         ServidorJogo.RegistrarTecnologia();
-        logar.Email.text = "ana@escola.br";
-        logar.Senha.text = "carro1908";
-        logar.LoginClick();
-        Host.Settle();
+        EntrarComConta();
         PlayerPrefs.SetInt("meusPontos", 90);
         ServidorJogo.RegistrarTecnologia();
         Host.Settle();
