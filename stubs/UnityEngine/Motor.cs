@@ -15,20 +15,15 @@ namespace UnityEngine
     // Kept in memory for the run.
     public static class PlayerPrefs
     {
-        internal static readonly Dictionary<string, object> valores = new Dictionary<string, object>();
+        internal static readonly Dictionary<string, int> valores = new Dictionary<string, int>();
 
-        public static int GetInt(string key, int defaultValue = 0) => valores.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
+        public static int GetInt(string key, int defaultValue = 0) => valores.TryGetValue(key, out var v) ? v : defaultValue;
         public static void SetInt(string key, int value) => valores[key] = value;
-        public static float GetFloat(string key, float defaultValue = 0) => valores.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
-        public static void SetFloat(string key, float value) => valores[key] = value;
-        public static string GetString(string key, string defaultValue = "") => valores.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-        public static void SetString(string key, string value) => valores[key] = value;
         public static bool HasKey(string key) => valores.ContainsKey(key);
         public static void DeleteKey(string key) => valores.Remove(key);
-        public static void Save() { }
     }
 
-    public enum KeyCode { None, Return, A, M, KeypadEnter }
+    public enum KeyCode { Return, A, M, KeypadEnter }
 
     public static class Input
     {
@@ -78,7 +73,6 @@ namespace UnityEngine
     public class SpriteRenderer : Behaviour
     {
         public Sprite sprite;
-        public Color color = Color.white;
     }
 
     public static class Debug

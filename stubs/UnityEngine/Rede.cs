@@ -41,7 +41,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequest : IDisposable
     {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError }
 
         static readonly HttpClient cliente = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         HttpRequestMessage mensagem;
