@@ -56,6 +56,18 @@ public abstract class Cena
         return go.AddComponent<T>();
     }
 
+    /// <summary>Gives each public list of objects, images or texts still empty this many new ones.</summary>
+    protected static T Listas<T>(T componente, int quantos) where T : Component
+    {
+        foreach (FieldInfo campo in typeof(T).GetFields().Where(c => c.GetValue(componente) == null))
+        {
+            if (campo.FieldType == typeof(List<GameObject>)) campo.SetValue(componente, Objetos(quantos));
+            else if (campo.FieldType == typeof(List<Image>)) campo.SetValue(componente, Varios<Image>(quantos));
+            else if (campo.FieldType == typeof(List<Text>)) campo.SetValue(componente, Varios<Text>(quantos));
+        }
+        return componente;
+    }
+
     protected static List<GameObject> Objetos(int quantos) =>
         Enumerable.Range(0, quantos).Select(i => new GameObject("obj" + i)).ToList();
 
@@ -110,12 +122,11 @@ public abstract class Cena
     /// </summary>
     protected static T Quiz<T>(ListaDasPerguntas lista, Transform pai = null) where T : MonoBehaviour, new()
     {
-        var quiz = Ligar(Desligado<T>());
+        var quiz = Listas(Ligar(Desligado<T>()), 3);
         foreach (FieldInfo campo in typeof(T).GetFields())
         {
             if (campo.FieldType == typeof(ListaDasPerguntas)) campo.SetValue(quiz, lista);
             else if (campo.FieldType == typeof(ZoomQuizPatente)) campo.SetValue(quiz, Desligado<ZoomQuizPatente>());
-            else if (campo.FieldType == typeof(List<GameObject>)) campo.SetValue(quiz, Objetos(3));
             else if (campo.Name.StartsWith("ValorTotal")) campo.SetValue(quiz, 2);
             else if (campo.Name.StartsWith("valor_moeda")) campo.SetValue(quiz, 10);
             else if (campo.Name.StartsWith("valor_Pontos")) campo.SetValue(quiz, 4);

@@ -22,9 +22,7 @@ public class CorridaTests : ComServidor
     // The car manager with 13 cars, none chosen yet, the track shown, no panel open.
     static GerenciadorCarros Garagem()
     {
-        var gc = Ligar(Desligado<GerenciadorCarros>());
-        foreach (var campo in typeof(GerenciadorCarros).GetFields().Where(c => c.FieldType == typeof(List<GameObject>)))
-            campo.SetValue(gc, Objetos(13));
+        var gc = Listas(Ligar(Desligado<GerenciadorCarros>()), 13);
         gc.Bt_Carro_Ok.ForEach(b => b.SetActive(false));
         gc.NomeCarroDeletar = Enumerable.Range(0, 13).Select(i => "Carro " + i).ToList();
         gc.PainelPausar.SetActive(false);

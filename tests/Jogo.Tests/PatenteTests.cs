@@ -64,24 +64,13 @@ public class PatenteTests : Cena
         Assert.Equal(1, pergunta.pdavez);
     }
 
-    static T Loja<T>() where T : MonoBehaviour, new()
-    {
-        var loja = Com<T>();
-        foreach (var campo in typeof(T).GetFields())
-        {
-            if (campo.FieldType == typeof(List<GameObject>)) campo.SetValue(loja, Objetos(15));
-            else if (campo.FieldType == typeof(List<Text>)) campo.SetValue(loja, Varios<Text>(15));
-        }
-        return loja;
-    }
-
     [Fact]
     public void J21_lojas_de_cartas_das_eras_2_e_3_estrelas_e_dialogo()
     {
         var banco = ControleDoJogo().GetComponent<Banco>();
         banco.GuardarBanco(500);
-        var loja2 = Loja<Comprar_Patente>();
-        var loja3 = Loja<Comprar_Patente_3>();
+        var loja2 = Listas(Com<Comprar_Patente>(), 15);
+        var loja3 = Listas(Com<Comprar_Patente_3>(), 15);
         var estrelas = Com<Estrlas_cards>();
         estrelas.NumEstrelas = loja2;
         estrelas.NumEstrelas3 = loja3;

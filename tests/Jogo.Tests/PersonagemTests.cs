@@ -10,12 +10,10 @@ public class PersonagemTests : Cena
     // swatch, the swatch colours grey levels 0, 10, 20...
     static Painel_Personagem Cientista()
     {
-        var cientista = Ligar(Desligado<Painel_Personagem>());
+        var cientista = Listas(Ligar(Desligado<Painel_Personagem>()), 8);
         foreach (var campo in typeof(Painel_Personagem).GetFields())
         {
-            if (campo.FieldType == typeof(List<GameObject>)) campo.SetValue(cientista, Objetos(8));
-            else if (campo.FieldType == typeof(List<Image>)) campo.SetValue(cientista, Varios<Image>(8));
-            else if (campo.FieldType == typeof(List<Button>))
+            if (campo.FieldType == typeof(List<Button>))
                 campo.SetValue(cientista, Enumerable.Range(0, 8).Select(i =>
                 {
                     var imagem = Com<Image>(campo.Name + i);
