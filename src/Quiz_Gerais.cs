@@ -500,8 +500,9 @@ public class Quiz_Gerais : MonoBehaviour
         //Desativa o painel verde
         PainelResultadoVerde.SetActive(false);
 
-        // Returning to state 0 stops ChamaResultado reactivating the green panel. In this class
-        // errado and erradoZero are cleared only here, so the next question starts at full reward.
+        // Returning to state 0 stops ChamaResultado reactivating the green panel. errado and
+        // erradoZero are cleared here and in BtVoltarMapaVerificaVerde, so the next question
+        // starts at full reward.
         CertoErrado = 0;
 
         // exibe pergunta/personagem do botão 'proxima pergunta'
@@ -566,6 +567,9 @@ public class Quiz_Gerais : MonoBehaviour
 
             // exibe pergunta/personagem do botão Voltar Mapa
             ExibePergunta6();
+
+            errado = false;
+            erradoZero = false;
 
             //Faz com que no dicas ao ser escolhida dicas fique =0 e depois volta pra 0 quando finalizar a pergunta
             dica6 = 0;
@@ -697,5 +701,7 @@ public class Quiz_Gerais : MonoBehaviour
         PlayerPrefs.SetInt("inFormaGerais01", 0);
         Recebe_N_PerguntaG = 0;
         Recebe_N_InformaG = 0;
+        errado = false;
+        erradoZero = false;
     }
 }

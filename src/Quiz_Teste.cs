@@ -417,8 +417,7 @@ public class Quiz_Teste : MonoBehaviour
         }
     }
     /// <summary>
-    /// Same advance as BtQuizProximaP4 plus the bar reset. Unlike that method, errado and
-    /// erradoZero are left as they are.
+    /// Same advance as BtQuizProximaP4, errado and erradoZero cleared as there, plus the bar reset.
     /// </summary>
     public void BtVoltarMapaVerificaVerde()
     {
@@ -427,6 +426,8 @@ public class Quiz_Teste : MonoBehaviour
             PainelResultadoVerde.SetActive(false);
             CertoErrado = 0;
             ExibePergunta4();
+            errado = false;
+            erradoZero = false;
             dica4 = 0;
             BarraMoedas.color = new Color32(255, 255, 255, 150);
             BarraPontos.color = new Color32(255, 255, 255, 150);
@@ -538,6 +539,8 @@ public class Quiz_Teste : MonoBehaviour
         PlayerPrefs.SetInt("inFormaClass01", 0);
         Recebe_N_Pergunta = 0;
         Recebe_N_Informa = 0;
+        errado = false;
+        erradoZero = false;
     }
 
 }

@@ -163,12 +163,14 @@ public class QuizEscolhaTests : Cena
         Assert.False(quiz.PainelResultadoVerde.activeSelf);
         Assert.True(quiz.Quiz_Completo.activeSelf);
 
-        // After a reset the first right answer leads to the second question.
+        // Back to the map from the green panel and a reset: the first right answer pays in full
+        // and leads to the second question.
         quiz.ResetarClassifica();
         Host.Frame();
         quiz.ExibePergunta4();
         quiz.Resposta4(Letra(quiz.A, quiz.B, quiz.C, "Respostas4 0"));
         Host.Frame();
+        Assert.Equal("Ganhou 10 Moedas Ganhou 4 Pontos", quiz.MoedaGanha4.text);
         quiz.BtQuizProximaP4();
         Host.Frame();
         Assert.Equal("Pergunta:  Perguntas4 1", quiz.MinhaPerguta4.text);
@@ -201,16 +203,19 @@ public class QuizEscolhaTests : Cena
         Assert.Equal("Ganhou 1 Moedas Ganhou 1 Pontos", buscas.MoedaGanha5.text);
         Assert.Equal("Ganhou 1 Moedas Ganhou 1 Pontos", gerais.MoedaGanha6.text);
 
+        // Back to the map from the green panel and a reset: the next right answer pays in full.
+        buscas.BtVoltarMapaVerificaVerde();
+        gerais.BtVoltarMapaVerificaVerde();
         buscas.ResetarBuscas();
         gerais.ResetarGerais();
-        buscas.BtQuizProximaP5();
-        gerais.BtQuizProximaP6();
         Host.Frame();
         buscas.ExibePergunta5();
         gerais.ExibePergunta6();
         buscas.Resposta5(Letra(buscas.A, buscas.B, buscas.C, "Respostas5 0"));
         gerais.Resposta6(Letra(gerais.A, gerais.B, gerais.C, "Respostas6 0"));
         Host.Frame();
+        Assert.Equal("Ganhou 10 Moedas Ganhou 4 Pontos", buscas.MoedaGanha5.text);
+        Assert.Equal("Ganhou 10 Moedas Ganhou 4 Pontos", gerais.MoedaGanha6.text);
         buscas.BtQuizProximaP5();
         gerais.BtQuizProximaP6();
         Host.Frame();
