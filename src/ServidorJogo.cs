@@ -42,6 +42,10 @@ public class ServidorJogo : MonoBehaviour
 
     static ServidorJogo instancia;
 
+    // Os pontos mandados por último pelo Update e de quem; os envios ainda a caminho.
+    Jogador pontosDe;
+    int pontosMandados, aCaminho;
+
     // Criado no primeiro uso quando a cena não tem um.
     public static ServidorJogo Instancia
     {
@@ -55,6 +59,17 @@ public class ServidorJogo : MonoBehaviour
     void OnEnable()
     {
         if (instancia == null) instancia = this;
+    }
+
+    // O jogo registra antes de pagar a recompensa: os pontos vão também sozinhos quando mudam ou
+    // muda o jogador, com nada a caminho, para que cheguem depois dos registros.
+    void Update()
+    {
+        int pontos = PlayerPrefs.GetInt("meusPontos");
+        if (Atual == null || aCaminho > 0 || (Atual == pontosDe && pontos == pontosMandados)) return;
+        pontosDe = Atual;
+        pontosMandados = pontos;
+        Registrar("pontos", new Registro());
     }
 
     public static string EnderecoSite(string caminho)
@@ -118,7 +133,9 @@ public class ServidorJogo : MonoBehaviour
         registro.token = Atual.token;
         // Os pontos como o Banco os guarda.
         registro.pontos = PlayerPrefs.GetInt("meusPontos");
-        Instancia.StartCoroutine(Enviar(caminho, registro, (erro, texto) => { }));
+        ServidorJogo servidor = Instancia;
+        servidor.aCaminho++;
+        servidor.StartCoroutine(Enviar(caminho, registro, (erro, texto) => servidor.aCaminho--));
     }
 
     // Sem corpo é um GET; a resposta chega em fim(erro, texto), com erro nulo no sucesso.

@@ -122,10 +122,11 @@ namespace ServidorSubstituto
                 case "corrida":
                 case "quiz":
                 case "tecnologia":
+                case "pontos":
                     if (!sessoes.TryGetValue(Texto(corpo, "token"), out Jogador jogador))
                         throw new Recusa(401, "Entre de novo para registrar.");
-                    Registros.Add((caminho, corpo.Clone()));
-                    // The points as the game keeps them, sent with each record.
+                    if (caminho != "pontos") Registros.Add((caminho, corpo.Clone()));
+                    // The points as the game keeps them, sent with each record and on their own.
                     jogador.Pontos = corpo.GetProperty("pontos").GetInt32();
                     return new { };
                 default:

@@ -187,10 +187,14 @@ public class RegistroTests : ComServidor
         Assert.Equal("respostas 0", resposta.GetProperty("resposta").GetString());
         Assert.Equal("Respostas 0", resposta.GetProperty("correta").GetString());
 
+        // The answer's 4 points, paid after its record, go on their own: the leaderboard shows
+        // the new total.
+        Host.Frame(3);
+        Host.Settle();
         var placar = Placar();
         placar.MostrarPlacar();
         Host.Settle();
         Host.Frame();
-        Assert.Equal(new[] { new[] { "1", "Zé (visitante)", "Escola Norte", "30" } }, Linhas(placar));
+        Assert.Equal(new[] { new[] { "1", "Zé (visitante)", "Escola Norte", "34" } }, Linhas(placar));
     }
 }
