@@ -92,8 +92,9 @@ public class GerenciaPergunta : MonoBehaviour
         // Needs an object tagged GameController that carries GerenciadorDoJogo, otherwise this
         // line throws.
         GJ = GameObject.FindGameObjectWithTag("GameController").GetComponent<GerenciadorDoJogo>();
-        // Update has not run yet, so the guard in ExibePergunta still sees the Inspector value of
-        // Numero_p01_Pergunta, not the saved index.
+        // Update has not run yet: the saved indexes are read first, so the guard in ExibePergunta
+        // sees the saved index, not the Inspector value of Numero_p01_Pergunta.
+        VerificaPerguntaAtual();
         ExibePergunta();
 
     }
@@ -139,8 +140,8 @@ public class GerenciaPergunta : MonoBehaviour
     }
 
     /// <summary>
-    /// Marks the question as helped, so the next right answer pays half. In this class only
-    /// BtQuizProximaP clears errado.
+    /// Marks the question as helped, so the next right answer pays half. BtQuizProximaP,
+    /// BtVoltarMapaVerificaVerde and ResetarRosto_1 clear errado.
     /// </summary>
     public void ExibeDica()
     {
@@ -519,8 +520,8 @@ public class GerenciaPergunta : MonoBehaviour
     }
 
     /// <summary>
-    /// Leaving for the map from the green panel advances the note index just like BtQuizProximaP,
-    /// and also resets the bars.
+    /// Leaving for the map from the green panel advances the note index and clears errado just
+    /// like BtQuizProximaP, and also resets the bars.
     /// </summary>
     public void BtVoltarMapaVerificaVerde()
     {
@@ -536,6 +537,7 @@ public class GerenciaPergunta : MonoBehaviour
             ImagemZoomPatente.alteracao = 0;          
 
             dica = 0;
+            errado = false;
 
             BarraMoedas.color = new Color32(255, 255, 255, 150);
             BarraPontos.color = new Color32(255, 255, 255, 150);
@@ -625,7 +627,7 @@ public class GerenciaPergunta : MonoBehaviour
 
     /// <summary>
     /// Restarts set p01 at the first question and note. The fields pick up the zeros on the next
-    /// Update; the counters restart now.
+    /// Update; the counters and the hint flag restart now.
     /// </summary>
     public void ResetarRosto_1()
     {         
@@ -634,6 +636,7 @@ public class GerenciaPergunta : MonoBehaviour
         PlayerPrefs.SetInt("inFormaP01", 0);
         Recebe_N_Pergunta = 0;
         Recebe_N_Informa = 0;
+        errado = false;
        
        
     }

@@ -94,8 +94,9 @@ public class GerenciaPergunta2 : MonoBehaviour
         // Needs an object tagged GameController that carries GerenciadorDoJogo, otherwise this
         // line throws.
         GJ = GameObject.FindGameObjectWithTag("GameController").GetComponent<GerenciadorDoJogo>();
-        // Before the first Update, so the guard in ExibePergunta2 compares the Inspector value of
-        // Numero_p02_Pergunta.
+        // Before the first Update: the saved indexes are read first, so the guard in ExibePergunta2
+        // compares the saved index, not the Inspector value of Numero_p02_Pergunta.
+        VerificaPerguntaAtual();
         ExibePergunta2();
 
     }
@@ -138,7 +139,7 @@ public class GerenciaPergunta2 : MonoBehaviour
 
     /// <summary>
     /// Flags the question as helped, so the next right answer pays half. In this class errado is
-    /// cleared only in BtQuizProximaP2.
+    /// cleared in BtQuizProximaP2, BtVoltarMapaVerificaVerde and ResetarRosto_2.
     /// </summary>
     public void ExibeDica2()
     {
@@ -518,8 +519,8 @@ public class GerenciaPergunta2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Back to the map from the green panel advances the note index just like BtQuizProximaP2, and
-    /// also resets the bars.
+    /// Back to the map from the green panel advances the note index and clears errado just like
+    /// BtQuizProximaP2, and also resets the bars.
     /// </summary>
     public void BtVoltarMapaVerificaVerde()
     {
@@ -536,6 +537,7 @@ public class GerenciaPergunta2 : MonoBehaviour
 
            
             dica2 = 0;
+            errado = false;
 
             BarraMoedas.color = new Color32(255, 255, 255, 150);
             BarraPontos.color = new Color32(255, 255, 255, 150);
@@ -624,8 +626,8 @@ public class GerenciaPergunta2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Restarts set p02 from the first question and note. The fields read the zeros on the next
-    /// Update.
+    /// Restarts set p02 from the first question and note, with the counters and the hint flag. The
+    /// fields read the zeros on the next Update.
     /// </summary>
     public void ResetarRosto_2()
     {
@@ -633,6 +635,7 @@ public class GerenciaPergunta2 : MonoBehaviour
         PlayerPrefs.SetInt("inFormaP02", 0);
         Recebe_N_Pergunta = 0;
         Recebe_N_Informa = 0;
+        errado = false;
        
     }
 }

@@ -90,6 +90,8 @@ public class GerenciaPergunta3 : MonoBehaviour
        
         
 
+        // The saved indexes are read before the first Update, so the guard sees the saved index.
+        VerificaPerguntaAtual();
         ExibePergunta3();
     }
 
@@ -124,7 +126,7 @@ public class GerenciaPergunta3 : MonoBehaviour
     }
     /// <summary>
     /// Marks the hint as viewed so the next correct answer pays half. errado stays true until
-    /// BtQuizProximaP3 clears it.
+    /// BtQuizProximaP3, BtVoltarMapaVerificaVerde or ResetarRosto_3 clears it.
     /// </summary>
     public void ExibeDica3()
     {
@@ -430,8 +432,8 @@ public class GerenciaPergunta3 : MonoBehaviour
     //BT usado no painel Resultado Verde Para fechar o painel e marcar como concluido
     public void BtVoltarMapaVerificaVerde()
     {
-        // Same advance as BtQuizProximaP3, but only while the green panel is open, so a repeated
-        // call cannot skip a note.
+        // Same advance as BtQuizProximaP3, errado cleared as there, but only while the green panel
+        // is open, so a repeated call cannot skip a note.
         if(PainelResultadoVerde.activeSelf == true)
         {
             
@@ -442,6 +444,7 @@ public class GerenciaPergunta3 : MonoBehaviour
             ImagemZoomPatente.alteracao = 0f;
 
             dica3 = 0;
+            errado = false;
             BarraMoedas.color = new Color32(255, 255, 255, 150);
             BarraPontos.color = new Color32(255, 255, 255, 150);
             if (Numero_p03_Informa != ValorTotalInformaP03)
@@ -506,7 +509,8 @@ public class GerenciaPergunta3 : MonoBehaviour
         }
     }
     /// <summary>
-    /// Restarts era 3 from the first question and the first note.
+    /// Restarts era 3 from the first question and the first note, with the counters and the hint
+    /// flag.
     /// </summary>
     public void ResetarRosto_3()
     {
@@ -514,6 +518,7 @@ public class GerenciaPergunta3 : MonoBehaviour
         PlayerPrefs.SetInt("inFormaP03", 0);
         Recebe_N_Pergunta = 0;
         Recebe_N_Informa = 0;
+        errado = false;
     }
 
 }

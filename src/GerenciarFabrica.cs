@@ -21,17 +21,21 @@ public class GerenciarFabrica : MonoBehaviour
         if (PlayerPrefs.GetInt("EpocaFabrica") == 1)
         {
             FabricaEpocas[0].SetActive(true);
+            // Before the quiz's own Start, so its guard must see the saved index here too.
+            GPergunta1.VerificaPerguntaAtual();
             GPergunta1.ExibePergunta();
         }
         else if (PlayerPrefs.GetInt("EpocaFabrica") == 2)
         {
             FabricaEpocas[1].SetActive(true);
+            GPergunta2.VerificaPerguntaAtual();
             GPergunta2.ExibePergunta2();
 
         }
         else if (PlayerPrefs.GetInt("EpocaFabrica") == 3)
         {
             FabricaEpocas[2].SetActive(true);
+            GPergunta3.VerificaPerguntaAtual();
             GPergunta3.ExibePergunta3();
 
         }

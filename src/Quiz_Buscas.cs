@@ -116,6 +116,8 @@ public class Quiz_Buscas : MonoBehaviour
         //Procura o gameobject com a tag Gamecontroller e pega o componote GerenciadorDoJogo e coloca na variavel GT
         GJ = GameObject.FindGameObjectWithTag("GameController").GetComponent<GerenciadorDoJogo>();
 
+        //lê os indices salvos antes, para que a checagem de ExibePergunta5 os veja
+        VerificaPerguntaAtual();
         //chama a função quando entrar na cena
         ExibePergunta5();
     }

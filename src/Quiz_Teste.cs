@@ -89,8 +89,9 @@ public class Quiz_Teste : MonoBehaviour
        // throws here.
        GJ = GameObject.FindGameObjectWithTag("GameController").GetComponent<GerenciadorDoJogo>();
 
-        // In Start, Numero_Class_Pergunta still holds its serialized value, because
-        // VerificaPerguntaAtual first runs in Update.
+        // VerificaPerguntaAtual runs here first, so in Start Numero_Class_Pergunta already holds the
+        // saved index, not its serialized value.
+        VerificaPerguntaAtual();
         ExibePergunta4();
     }
 

@@ -89,7 +89,7 @@ public class QuizTests : Cena
     }
 
     [Fact]
-    public void J18_eras_2_e_3_apos_o_reset_a_resposta_certa_vai_a_pergunta_2()
+    public void J18_apos_o_reset_a_resposta_certa_vai_a_pergunta_2_e_a_dica_vale_so_na_sua()
     {
         ControleDoJogo();
         var lista = Perguntas();
@@ -114,6 +114,74 @@ public class QuizTests : Cena
             quiz3.ResetarRosto_3();
             Host.Frame();
         }
+
+        // A hint halves the reward of its question only: not of the next one after going back to
+        // the map from the green panel, nor of the first one after a reset.
+        var quiz1 = Quiz<GerenciaPergunta>(lista);
+        Host.Frame();
+        void Responder(int pergunta, string premio)
+        {
+            quiz1.RespostaJogador.text = "Respostas " + pergunta;
+            quiz1.Respondeu();
+            quiz2.RespostaJogador2.text = "Respostas2 " + pergunta;
+            quiz2.Respondeu2();
+            quiz3.RespostaJogador3.text = "Respostas3 " + pergunta;
+            quiz3.Respondeu3();
+            Host.Frame();
+            Assert.Equal(new[] { premio, premio, premio }, new[] { quiz1.MoedaGanha.text, quiz2.MoedaGanha2.text, quiz3.MoedaGanha3.text });
+        }
+        for (int vez = 0; vez < 2; vez++)
+        {
+            quiz1.ExibeDica();
+            quiz2.ExibeDica2();
+            quiz3.ExibeDica3();
+            if (vez == 1)
+            {
+                quiz1.ResetarRosto_1();
+                quiz2.ResetarRosto_2();
+                quiz3.ResetarRosto_3();
+                Host.Frame();
+            }
+            Responder(0, vez == 0 ? "Ganhou 5 Moedas Ganhou 2 Pontos" : "Ganhou 10 Moedas Ganhou 4 Pontos");
+            quiz1.BtVoltarMapaVerificaVerde();
+            quiz2.BtVoltarMapaVerificaVerde();
+            quiz3.BtVoltarMapaVerificaVerde();
+            Host.Frame();
+            Responder(1, "Ganhou 10 Moedas Ganhou 4 Pontos");
+            quiz1.BtQuizProximaP();
+            quiz2.BtQuizProximaP2();
+            quiz3.BtQuizProximaP3();
+            Host.Frame();
+        }
+    }
+
+    [Fact]
+    public void J18_J19_quiz_terminado_ao_voltar_a_cena_so_mostra_o_completo()
+    {
+        foreach (string chave in new[] { "P01", "P02", "P03", "Class01", "Buscas01", "Gerais01" })
+        {
+            PlayerPrefs.SetInt("pergunta" + chave, 2);
+            PlayerPrefs.SetInt("inForma" + chave, 2);
+        }
+        PlayerPrefs.SetInt("EpocaFabrica", 3);
+        ControleDoJogo();
+        var lista = Perguntas();
+        var quiz1 = Quiz<GerenciaPergunta>(lista);
+        var quiz2 = Quiz<GerenciaPergunta2>(lista);
+        // Era 3 through the factory, which shows its question before the quiz starts.
+        var fabrica = Desligado<GerenciarFabrica>();
+        fabrica.FabricaEpocas = Objetos(3);
+        fabrica.FabricaEpocas[2].SetActive(false);
+        var quiz3 = fabrica.GPergunta3 = Quiz<GerenciaPergunta3>(lista, fabrica.FabricaEpocas[2].transform);
+        fabrica.gameObject.SetActive(true);
+        var teste = Quiz<Quiz_Teste>(lista);
+        var buscas = Quiz<Quiz_Buscas>(lista);
+        var gerais = Quiz<Quiz_Gerais>(lista);
+        Host.Frame();
+        Assert.Equal(new[] { "", "", "", "", "", "" }, new[] { quiz1.MinhaPerguta, quiz2.MinhaPerguta2,
+            quiz3.MinhaPerguta3, teste.MinhaPerguta4, buscas.MinhaPerguta5, gerais.MinhaPerguta6 }.Select(t => t.text));
+        Assert.All(new[] { quiz1.Quiz_Completo, quiz2.Quiz_Completo, quiz3.Quiz_Completo, teste.Quiz_Completo,
+            buscas.Quiz_Completo, gerais.Quiz_Completo }, completo => Assert.True(completo.activeSelf));
     }
 }
 
