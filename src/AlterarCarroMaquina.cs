@@ -66,11 +66,11 @@ public class AlterarCarroMaquina : MonoBehaviour
         NumeroDesbloqueioToral = NumeroCarroDesbloqueio + chegada.NumeroChegadaVitoria;
         PlayerPrefs.SetInt("DesbloqueioCorridaSave", NumeroDesbloqueioToral);
 
-        // Opens only the slot equal to the total and never relocks one. Both lists need at least
-        // 13 entries.
+        // Opens every slot up to the total, so a saved count opens them again in a new session,
+        // and never relocks one. Both lists need at least 13 entries.
         for (int i = 0; i < 13; i++)
         {
-            if (i == NumeroDesbloqueioToral)
+            if (i <= NumeroDesbloqueioToral)
             {
                 CadeadoBloqueio[i].SetActive(false);
                 BloqueioSelecaoCarro[i].raycastTarget = false;

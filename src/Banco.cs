@@ -105,10 +105,10 @@ public class Banco : MonoBehaviour
     {
         // Converts at most one step of 100 points into 100 coins per frame, only while points are
         // strictly above the mark + 100. Example with mark 0: at 250 points the mark goes to 100,
-        // then 200, giving 200 coins.
+        // then 200, giving 200 coins. Each step starts from the saved mark.
         if (InformaValorNoBancoPonto() > PlayerPrefs.GetInt("Upontos01") + 100)
         {
-            comparaPontos += 100; 
+            comparaPontos = PlayerPrefs.GetInt("Upontos01") + 100;
             GuardarBanco(100);
             PlayerPrefs.SetInt("Upontos01", comparaPontos);
 

@@ -752,10 +752,11 @@ public class Carro_Jogador : MonoBehaviour
 
             }
         }
-        else if (velocidadePadrao_RPM < 0)
+        else if (velocidadePadrao_RPM <= 0)
         {
-            // PodeVoltar clears only once RPM goes below zero. Every upshift therefore sends the
-            // needle all the way to its minimum before the normal fall takes over again.
+            // PodeVoltar clears once RPM is at or below zero, also when the normal fall has already
+            // set it to zero. Every upshift therefore sends the needle all the way to its minimum
+            // before the normal fall takes over again.
             velocidadePadrao_RPM = 0;
             PodeVoltar = false;
         }
@@ -885,8 +886,9 @@ public class Carro_Jogador : MonoBehaviour
     /// <summary>
     /// The bands follow the RPM needle angle z. From 137 to 179 counts toward a stall. From 121 to
     /// 138 applies PenalidadeLaranja_Depois, from 104 to 122 PenallidadeAmarela_Certo, and from 85
-    /// to 105 VantagemVerde_Antes. Below 86 no shift is handled, and at 179 or above no band
-    /// matches and nothing changes.
+    /// to 105 VantagemVerde_Antes; where two of these overlap the first one alone is taken, so one
+    /// M press shifts once. Below 86 no shift is handled, and at 179 or above no band matches and
+    /// nothing changes.
     /// </summary>
     public void VerificarTrocaMacha()
     {
@@ -921,7 +923,7 @@ public class Carro_Jogador : MonoBehaviour
             Luz_Perigo.color = new Color32(255, 0, 0, 0);
         }
         //igual a 1 verde
-        if (Ponteiro_Rpm.localEulerAngles.z > 104 && Ponteiro_Rpm.localEulerAngles.z < 122)
+        else if (Ponteiro_Rpm.localEulerAngles.z > 104 && Ponteiro_Rpm.localEulerAngles.z < 122)
         {
             Bt_M();
             if (PodeModificarVelocidade == true)
@@ -931,7 +933,7 @@ public class Carro_Jogador : MonoBehaviour
             Luz_Image.color = new Color32(1, 142, 48, 255);
             Luz_Perigo.color = new Color32(255, 0, 0, 0);
         }
-        if (Ponteiro_Rpm.localEulerAngles.z > 85 && Ponteiro_Rpm.localEulerAngles.z < 105)
+        else if (Ponteiro_Rpm.localEulerAngles.z > 85 && Ponteiro_Rpm.localEulerAngles.z < 105)
         {
             Bt_M();
             if (PodeModificarVelocidade == true)

@@ -24,13 +24,13 @@ public class Proporcao_Mapa : MonoBehaviour
 
     /// <summary>
     /// Recomputed every frame. Example: canvas width 1920 with dvX 1920 gives x scale 1. A divisor
-    /// of 0 gives infinity.
+    /// of 0 gives infinity. The z scale stays 1.
     /// </summary>
     public void Proporcao()
     {
         posX = Canvas.sizeDelta.x;
         posY = Canvas.sizeDelta.y;
-        Mapa.transform.localScale = new Vector2(posX / dvX, posY / dvY);
+        Mapa.transform.localScale = new Vector3(posX / dvX, posY / dvY, 1);
 
     }
 

@@ -28,12 +28,16 @@ public class roda_Carro : MonoBehaviour
     {
 
 
-        // Speed is set only while the car moves forward, so at 0 the last animator speed remains.
+        // Speed is set only while the car moves forward; standing, the wheels stop turning.
         // Velo_Roda_Carro must not be 0. For example, 60 / 20 plays at 3x.
         if (Carro.VelocidadePadrao_KMH > 0)
         {
             AnimaRoda.SetBool("RodaJogadorGira", true);
             GetComponent<Animator>().speed = Carro.VelocidadePadrao_KMH / Carro.Velo_Roda_Carro;
+        }
+        else
+        {
+            AnimaRoda.SetBool("RodaJogadorGira", false);
         }
         
         

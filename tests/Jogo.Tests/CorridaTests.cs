@@ -262,6 +262,26 @@ public class CorridaTests : ComServidor
     }
 
     [Fact]
+    public void J08_M_onde_duas_faixas_do_ponteiro_se_tocam_sobe_uma_marcha_so()
+    {
+        Pista(0, 0.2f);
+        carro.NumeroDoCarro_J = 2;
+        carro.ListaVelocidadeKmhPonteiro.Add(1);
+        carro.VelocidadeCorpoPorMarcha.Add(1);
+        carro.LimitevelocidadePorMacha.Add(10);
+        carro.ListaVelocidade_RPM_Ponteiro.Add(20);
+        carro.PenallidadeAmarela_Certo = 1;
+        Largada();
+        Host.Hold(KeyCode.A);
+        // RPM 128.5 + 2 this step: the needle at 104.4, in the yellow band and the one before it.
+        carro.velocidadePadrao_RPM = 128.5f;
+        Host.Press(KeyCode.M);
+        Correr(1);
+        Assert.Equal(1, carro.Marcha);
+        Assert.Equal(1, carro.ModificaVelocidade);
+    }
+
+    [Fact]
     public void J09_motor_tempo_demais_no_vermelho_para_e_perde_depois_de_2_5_s()
     {
         Pista(0, 0.2f);
@@ -393,6 +413,18 @@ public class CorridaTests : ComServidor
         Assert.False(alterar.CadeadoBloqueio[4].activeSelf);
         Assert.False(alterar.BloqueioSelecaoCarro[4].enabled);
         Assert.Equal(new[] { false, false, false, false, true }, vagas.CadeadoBloqueio.Take(5).Select(c => c.activeSelf));
+
+        // The next session: the saved count opens again every slot up to it.
+        Host.UnloadScene();
+        var outra = Desligado<AlterarCarroMaquina>();
+        outra.chegada = Desligado<Chegada>();
+        outra.carroescolhido = Desligado<EscolhaCarro>();
+        outra.CarroMaquinas = Objetos(13);
+        outra.BloqueioSelecaoCarro = Varios<Image>(13);
+        outra.CadeadoBloqueio = Objetos(13);
+        outra.gameObject.SetActive(true);
+        Host.Frame();
+        Assert.Equal(new[] { false, false, false, false, false, true }, outra.CadeadoBloqueio.Take(6).Select(c => c.activeSelf));
     }
 
     [Fact]

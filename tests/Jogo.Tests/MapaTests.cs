@@ -39,6 +39,15 @@ public class MapaTests : Cena
         Host.Frame();
         Assert.Equal("0000", moedas.text);
         Assert.Equal("0000", pontos.text);
+
+        // The next session, with 200 of its 350 points converted before: only 100 more coins.
+        PlayerPrefs.SetInt("meusPontos", 350);
+        PlayerPrefs.SetInt("Upontos01", 200);
+        Host.UnloadScene();
+        banco = ControleDoJogo().GetComponent<Banco>();
+        Host.Frame(4);
+        Assert.Equal(100, banco.InformaValorNoBanco());
+        Assert.Equal(300, PlayerPrefs.GetInt("Upontos01"));
     }
 
     [Fact]
@@ -213,7 +222,7 @@ public class MapaTests : Cena
         pai.sizeDelta = new Vector2(950, 40);
         var barra = Com<AjustaBarra>("Desenho", pai);
         Host.Frame();
-        Assert.Equal(new Vector3(0.5f, 0.5f, 0), proporcao.Mapa.localScale);
+        Assert.Equal(new Vector3(0.5f, 0.5f, 1), proporcao.Mapa.localScale);
         Assert.Equal(new Vector3(0.5f, 0.5f, 1), barra.transform.localScale);
         Assert.Equal(950, ((RectTransform)barra.transform).sizeDelta.x);
     }
