@@ -72,7 +72,7 @@ public class Cards_Era3 : MonoBehaviour
             
             ImageProtecao.SetActive(true); 
             porta2.SetBool("FecharPorta",true);
-            porta2.SetBool("AbrirPorta",true);
+            porta2.SetBool("AbrirPorta",false);
             // AtivaDesativa reads this timer, which resets to 0 when the cycle ends. Example:
             // TempoDaPorta 2 and tempoTrocaCards 1.5 switch panels only in the last 0.5 s.
             ContagemTempoPorta += Time.deltaTime;

@@ -76,7 +76,7 @@ public class Cards_Eras : MonoBehaviour
             
             ImageProtecao.SetActive(true); 
             porta.SetBool("FecharPorta",true);
-            porta.SetBool("AbrirPorta",true);
+            porta.SetBool("AbrirPorta",false);
             // AtivaDesativa reads this timer, which resets to 0 when the cycle ends. Example:
             // TempoDaPorta 3 and tempoTrocaCards 2 switch panels only in the last second.
             ContagemTempoPorta += Time.deltaTime;

@@ -156,7 +156,7 @@ public class Tecnologia_Era3 : MonoBehaviour
         {
             ImageProtecao.SetActive(true);
             porta3.SetBool("FecharPorta", true);
-            porta3.SetBool("AbrirPorta", true);
+            porta3.SetBool("AbrirPorta", false);
             ContagemTempoPorta += Time.deltaTime;
             if (ContagemTempoPorta > TempoDaPorta)
             {

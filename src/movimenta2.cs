@@ -88,28 +88,29 @@ public class movimenta2 : MonoBehaviour
 
 
 
-            // A slot pulls the card only while the matching comcards flag on tecnologia3 is false.
-            if (distancia1 < distanciaMinimaConector && tecnologia3.comcards1 == false)
+            // A slot pulls the card only while the matching comcards flag on tecnologia3 is false,
+            // or set by this card itself.
+            if (distancia1 < distanciaMinimaConector && (tecnologia3.comcards1 == false || comCards1))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector1.position, MoverAproximacao);                
             }
 
-            if (distancia2 < distanciaMinimaConector && tecnologia3.comcards2 == false)
+            if (distancia2 < distanciaMinimaConector && (tecnologia3.comcards2 == false || comCards2))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector2.position, MoverAproximacao);                
             }
 
-            if (distancia3 < distanciaMinimaConector && tecnologia3.comcards3 == false)
+            if (distancia3 < distanciaMinimaConector && (tecnologia3.comcards3 == false || comCards3))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector3.position, MoverAproximacao);                
             }
 
-            if (distancia4 < distanciaMinimaConector && tecnologia3.comcards4 == false)
+            if (distancia4 < distanciaMinimaConector && (tecnologia3.comcards4 == false || comCards4))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector4.position, MoverAproximacao);                
             }
 
-            if (distancia5 < distanciaMinimaConector && tecnologia3.comcards5 == false)
+            if (distancia5 < distanciaMinimaConector && (tecnologia3.comcards5 == false || comCards5))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector5.position, MoverAproximacao);                
             }
@@ -122,13 +123,15 @@ public class movimenta2 : MonoBehaviour
             {
                 estaConectado = true;
                 transform.position = conectorOriginal.position;
+                TamanhoCard.localScale = new Vector2(1f, 1f);
                 corpo.linearVelocity = vetorDirecao * 0;
                 distancia = 0;
             }
 
             // A slot snap shrinks the card to 0.7 by 0.68 and stores an exact 0. NumeroDoCard
-            // reads that 0 as the card sitting in this slot.
-            if (distancia1 < 0.1f)
+            // reads that 0 as the card sitting in this slot. A slot another card holds does not
+            // take it.
+            if (distancia1 < 0.1f && (tecnologia3.comcards1 == false || comCards1))
             {
                 estaConectado = true;
                 transform.position = conector1.position;
@@ -138,7 +141,7 @@ public class movimenta2 : MonoBehaviour
                 distancia1 = 0;
             }
 
-            if (distancia2 < 0.1f)
+            if (distancia2 < 0.1f && (tecnologia3.comcards2 == false || comCards2))
             {
                 estaConectado = true;
                 transform.position = conector2.position;
@@ -148,7 +151,7 @@ public class movimenta2 : MonoBehaviour
                 distancia2 = 0;
             }
 
-            if (distancia3 < 0.1f)
+            if (distancia3 < 0.1f && (tecnologia3.comcards3 == false || comCards3))
             {
                 estaConectado = true;
                 transform.position = conector3.position;
@@ -158,7 +161,7 @@ public class movimenta2 : MonoBehaviour
                 distancia3 = 0;
             }
 
-            if (distancia4 < 0.1f)
+            if (distancia4 < 0.1f && (tecnologia3.comcards4 == false || comCards4))
             {
                 estaConectado = true;
                 transform.position = conector4.position;
@@ -169,7 +172,7 @@ public class movimenta2 : MonoBehaviour
             }
 
 
-            if (distancia5 < 0.1f)
+            if (distancia5 < 0.1f && (tecnologia3.comcards5 == false || comCards5))
             {
                 estaConectado = true;
                 transform.position = conector5.position;

@@ -107,22 +107,23 @@ public class movimenta3 : MonoBehaviour
             
             
             
-            // A slot whose tecnologia3 flag is set counts as taken and does not pull the card.
-            if (distancia1 < distanciaMinimaConector && !tecnologia3.comcards1)
+            // A slot whose tecnologia3 flag is set by another card counts as taken and does not
+            // pull or seat the card.
+            if (distancia1 < distanciaMinimaConector && (!tecnologia3.comcards1 || comCards1))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector1.position, MoverAproximacao);
             }
 
 
             
-            if (distancia2 < distanciaMinimaConector && !tecnologia3.comcards2)
+            if (distancia2 < distanciaMinimaConector && (!tecnologia3.comcards2 || comCards2))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector2.position, MoverAproximacao);
             }
             
             
             
-            if (distancia3 < distanciaMinimaConector && !tecnologia3.comcards3)
+            if (distancia3 < distanciaMinimaConector && (!tecnologia3.comcards3 || comCards3))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector3.position, MoverAproximacao);
           
@@ -130,14 +131,14 @@ public class movimenta3 : MonoBehaviour
 
 
 
-            if (distancia4 < distanciaMinimaConector && !tecnologia3.comcards4)
+            if (distancia4 < distanciaMinimaConector && (!tecnologia3.comcards4 || comCards4))
             {
 
                 transform.position = Vector2.MoveTowards(transform.position, conector4.position, MoverAproximacao);
             }
 
 
-            if (distancia5 < distanciaMinimaConector && !tecnologia3.comcards5)
+            if (distancia5 < distanciaMinimaConector && (!tecnologia3.comcards5 || comCards5))
             {
 
                 transform.position = Vector2.MoveTowards(transform.position, conector5.position, MoverAproximacao);
@@ -153,12 +154,13 @@ public class movimenta3 : MonoBehaviour
             {
                 estaConectado = true;
                 transform.position = (conectorOriginal.position);
+                TamanhoCard.localScale = new Vector2(1, 1);
                 corpo.linearVelocity = vetorDirecao * 0;
                 distancia = 0;
 
 
             }
-            if (distancia1 < 0.1f)
+            if (distancia1 < 0.1f && (!tecnologia3.comcards1 || comCards1))
             {
                 estaConectado = true;
                 transform.position = conector1.position;
@@ -170,7 +172,7 @@ public class movimenta3 : MonoBehaviour
 
 
             }
-            if (distancia2 < 0.1f)
+            if (distancia2 < 0.1f && (!tecnologia3.comcards2 || comCards2))
             {
                 estaConectado = true;
                 transform.position = conector2.position;
@@ -180,7 +182,7 @@ public class movimenta3 : MonoBehaviour
 
 
             }
-            if (distancia3 < 0.1f)
+            if (distancia3 < 0.1f && (!tecnologia3.comcards3 || comCards3))
             {
                 estaConectado = true;
                 transform.position = conector3.position;
@@ -191,7 +193,7 @@ public class movimenta3 : MonoBehaviour
 
             }
 
-            if (distancia4 < 0.1f)
+            if (distancia4 < 0.1f && (!tecnologia3.comcards4 || comCards4))
             {
                 estaConectado = true;
                 transform.position = conector4.position;
@@ -201,7 +203,7 @@ public class movimenta3 : MonoBehaviour
 
 
             }
-            if (distancia5 < 0.1f)
+            if (distancia5 < 0.1f && (!tecnologia3.comcards5 || comCards5))
             {
                 estaConectado = true;
                 transform.position = conector5.position;

@@ -104,23 +104,23 @@ public class movimenta4 : MonoBehaviour
             
             
             
-            // A slot already flagged in tecnologia3 is skipped, so a card is never drawn into an
-            // occupied slot.
-            if (distancia1 < distanciaMinimaConector && !tecnologia3.comcards1)
+            // A slot flagged in tecnologia3 by another card is skipped here and in the exact snap,
+            // so a card is never drawn into an occupied slot.
+            if (distancia1 < distanciaMinimaConector && (!tecnologia3.comcards1 || comCards1))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector1.position, MoverAproximacao);
             }
 
 
             
-            if (distancia2 < distanciaMinimaConector && !tecnologia3.comcards2)
+            if (distancia2 < distanciaMinimaConector && (!tecnologia3.comcards2 || comCards2))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector2.position, MoverAproximacao);
             }
             
             
             
-            if (distancia3 < distanciaMinimaConector && !tecnologia3.comcards3)
+            if (distancia3 < distanciaMinimaConector && (!tecnologia3.comcards3 || comCards3))
             {
                 transform.position = Vector2.MoveTowards(transform.position, conector3.position, MoverAproximacao);
           
@@ -128,14 +128,14 @@ public class movimenta4 : MonoBehaviour
 
 
 
-            if (distancia4 < distanciaMinimaConector && !tecnologia3.comcards4)
+            if (distancia4 < distanciaMinimaConector && (!tecnologia3.comcards4 || comCards4))
             {
 
                 transform.position = Vector2.MoveTowards(transform.position, conector4.position, MoverAproximacao);
             }
 
 
-            if (distancia5 < distanciaMinimaConector && !tecnologia3.comcards5)
+            if (distancia5 < distanciaMinimaConector && (!tecnologia3.comcards5 || comCards5))
             {
 
                 transform.position = Vector2.MoveTowards(transform.position, conector5.position, MoverAproximacao);
@@ -151,12 +151,13 @@ public class movimenta4 : MonoBehaviour
             {
                 estaConectado = true;
                 transform.position = (conectorOriginal.position);
+                TamanhoCard.localScale = new Vector2(1, 1);
                 corpo.linearVelocity = vetorDirecao * 0;
                 distancia = 0;
 
 
             }
-            if (distancia1 < 0.1f)
+            if (distancia1 < 0.1f && (!tecnologia3.comcards1 || comCards1))
             {
                 estaConectado = true;
                 transform.position = conector1.position;
@@ -168,7 +169,7 @@ public class movimenta4 : MonoBehaviour
 
 
             }
-            if (distancia2 < 0.1f)
+            if (distancia2 < 0.1f && (!tecnologia3.comcards2 || comCards2))
             {
                 estaConectado = true;
                 transform.position = conector2.position;
@@ -178,7 +179,7 @@ public class movimenta4 : MonoBehaviour
 
 
             }
-            if (distancia3 < 0.1f)
+            if (distancia3 < 0.1f && (!tecnologia3.comcards3 || comCards3))
             {
                 estaConectado = true;
                 transform.position = conector3.position;
@@ -189,7 +190,7 @@ public class movimenta4 : MonoBehaviour
 
             }
 
-            if (distancia4 < 0.1f)
+            if (distancia4 < 0.1f && (!tecnologia3.comcards4 || comCards4))
             {
                 estaConectado = true;
                 transform.position = conector4.position;
@@ -199,7 +200,7 @@ public class movimenta4 : MonoBehaviour
 
 
             }
-            if (distancia5 < 0.1f)
+            if (distancia5 < 0.1f && (!tecnologia3.comcards5 || comCards5))
             {
                 estaConectado = true;
                 transform.position = conector5.position;

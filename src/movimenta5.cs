@@ -153,36 +153,37 @@ public class movimenta5 : MonoBehaviour
             if (distancia < distanciaMinimaConector){
                 // MoveTowards caps each step at MoverAproximacao and never overshoots. When ranges
                 // overlap, each pull applies in turn from the already moved position, so later
-                // slots act last. The slots below pull only when tecnologia3 reports them empty.
+                // slots act last. The slots below pull only when tecnologia3 reports them empty or
+                // held by this card.
                 transform.position = Vector2.MoveTowards(transform.position, conectorOriginal.position, MoverAproximacao);
             }
             //caso a distancia 1:
             //se a distancia for menor que a minima pra essa posição, e não tiver card em cima:
-            if(distancia1 < distanciaMinimaConector && tecnologia3.comcards1 == false){
+            if(distancia1 < distanciaMinimaConector && (tecnologia3.comcards1 == false || comCards1)){
                 //vai se aproximar do conector
                 transform.position = Vector2.MoveTowards(transform.position, conector1.position, MoverAproximacao);
             }
             //caso a distancia 2:
             //se a distancia for menor que a minima pra essa posição, e não tiver card em cima:
-            if(distancia2 < distanciaMinimaConector && tecnologia3.comcards2 == false){
+            if(distancia2 < distanciaMinimaConector && (tecnologia3.comcards2 == false || comCards2)){
                 //vai se aproximar do conector
                 transform.position = Vector2.MoveTowards(transform.position, conector2.position, MoverAproximacao);
             }
             //caso a distancia 3:
             //se a distancia for menor que a minima pra essa posição, e não tiver card em cima:
-            if(distancia3 < distanciaMinimaConector && tecnologia3.comcards3 == false){
+            if(distancia3 < distanciaMinimaConector && (tecnologia3.comcards3 == false || comCards3)){
                 //vai se aproximar do conector
                 transform.position = Vector2.MoveTowards(transform.position, conector3.position, MoverAproximacao);
             }
             //caso a distancia 4:
             //se a distancia for menor que a minima pra essa posição, e não tiver card em cima:
-            if(distancia4 < distanciaMinimaConector && tecnologia3.comcards4 == false){
+            if(distancia4 < distanciaMinimaConector && (tecnologia3.comcards4 == false || comCards4)){
                 //vai se aproximar do conector
                 transform.position = Vector2.MoveTowards(transform.position, conector4.position, MoverAproximacao);
             }
             //caso a distancia 5:
             //se a distancia for menor que a minima pra essa posição, e não tiver card em cima:
-            if(distancia5 < distanciaMinimaConector && tecnologia3.comcards5 == false){
+            if(distancia5 < distanciaMinimaConector && (tecnologia3.comcards5 == false || comCards5)){
                 //vai se aproximar do conector
                 transform.position = Vector2.MoveTowards(transform.position, conector5.position, MoverAproximacao);
             }
@@ -196,6 +197,7 @@ public class movimenta5 : MonoBehaviour
                 estaConectado = true;
                 //e deixar ele no conector central direitinho
                 transform.position = conectorOriginal.position;
+                TamanhoCard.localScale = new Vector2(1, 1);
                 //aqui fazer com que o objeto não se move, porque Fisica ne
                 corpo.linearVelocity = Vector2.zero;
                 // Writing 0 keeps the home-seat block at the end of this method true in this same
@@ -205,7 +207,7 @@ public class movimenta5 : MonoBehaviour
             }
             //caso a distancia 1:
             //se a distancia for muito pequena, tipo menor que 1 decimo
-            if (distancia1 < 0.1f) 
+            if (distancia1 < 0.1f && (tecnologia3.comcards1 == false || comCards1)) 
             {
                 //o estado de conectado vai ser verdadeiro, ou seja,
                 //fica expresso que o objeto está conectado e deve parar
@@ -217,13 +219,13 @@ public class movimenta5 : MonoBehaviour
                 //e para ele ficar diminuido uns 30% por ser card de tecnologia
                 TamanhoCard.localScale = new Vector2(0.7f, 0.68f);
                 // NumeroDoCard tests this zero with ==, and a measured float would almost never be
-                // exactly 0, so without it the slot would not be recorded. Seating depends on
-                // distance alone; tecnologia3.comcards1 gates only the pull above.
+                // exactly 0, so without it the slot would not be recorded. As for the pull above, a
+                // slot another card holds does not seat this one.
                 distancia1 = 0;
             }
             //caso a distancia 2:
             //se a distancia for muito pequena, tipo menor que 1 decimo
-            if (distancia2 < 0.1f) 
+            if (distancia2 < 0.1f && (tecnologia3.comcards2 == false || comCards2)) 
             {
                 //o estado de conectado vai ser verdadeiro, ou seja,
                 //fica expresso que o objeto está conectado e deve parar
@@ -238,7 +240,7 @@ public class movimenta5 : MonoBehaviour
             }
             //caso a distancia 3:
             //se a distancia for muito pequena, tipo menor que 1 decimo
-            if (distancia3 < 0.1f) 
+            if (distancia3 < 0.1f && (tecnologia3.comcards3 == false || comCards3)) 
             {
                 //o estado de conectado vai ser verdadeiro, ou seja,
                 //fica expresso que o objeto está conectado e deve parar
@@ -253,7 +255,7 @@ public class movimenta5 : MonoBehaviour
             }
             //caso a distancia 4:
             //se a distancia for muito pequena, tipo menor que 1 decimo
-            if (distancia4 < 0.1f) 
+            if (distancia4 < 0.1f && (tecnologia3.comcards4 == false || comCards4)) 
             {
                 //o estado de conectado vai ser verdadeiro, ou seja,
                 //fica expresso que o objeto está conectado e deve parar
@@ -268,7 +270,7 @@ public class movimenta5 : MonoBehaviour
             }
             //caso a distancia 5:
             //se a distancia for muito pequena, tipo menor que 1 decimo
-            if (distancia5 < 0.1f) 
+            if (distancia5 < 0.1f && (tecnologia3.comcards5 == false || comCards5)) 
             {
                 //o estado de conectado vai ser verdadeiro, ou seja,
                 //fica expresso que o objeto está conectado e deve parar

@@ -115,6 +115,26 @@ public class CartasTests : ComServidor
             Assert.Equal(new Vector3(0.7f, 0.68f, 0), cartas[i].transform.localScale);
         }
         Assert.Equal(1, tecnologia.ok_nao);
+
+        // Each card in turn: let go by a slot another card holds, it stays out and frees its own;
+        // let go a little off its own slot, it goes back in; let go at home, full size again.
+        for (int i = 0; i < 5; i++)
+        {
+            var vaga = new Vector3(3 * (VagaCerta(i) - 1), 5);
+            var outra = new Vector3(3 * (VagaCerta((i + 1) % 5) - 1), 5);
+            Arrastar(cartas[i], outra + new Vector3(0.05f, 0));
+            Assert.NotEqual(outra, cartas[i].transform.position);
+            Assert.Equal(outra, cartas[(i + 1) % 5].transform.position);
+            Assert.Equal(0, tecnologia.ok_nao);
+            Arrastar(cartas[i], vaga);
+            Arrastar(cartas[i], vaga + new Vector3(0.3f, 0));
+            Assert.Equal(vaga, cartas[i].transform.position);
+            Assert.Equal(1, tecnologia.ok_nao);
+            Arrastar(cartas[i], new Vector3(3 * i + 0.05f, 0));
+            Assert.Equal(new Vector3(1, 1, 0), cartas[i].transform.localScale);
+            Arrastar(cartas[i], vaga);
+        }
+        Assert.Equal(1, tecnologia.ok_nao);
         Verificar();
         Assert.All(tecnologia.Cards_Verde, v => Assert.True(v.activeSelf));
         Assert.All(tecnologia.Cards_Vermelho, v => Assert.False(v.activeSelf));

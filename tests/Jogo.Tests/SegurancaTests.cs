@@ -87,6 +87,7 @@ public class SegurancaTests : Cena
         era2.FechaPorta();
         Host.Frame(50);
         Assert.True(era2.porta.GetBool("FecharPorta"));
+        Assert.False(era2.porta.GetBool("AbrirPorta"));
         Assert.True(era2.ImageProtecao.activeSelf);
         Assert.True(paineis.listaDispositivos[0].activeSelf);
         Host.Frame(40);
