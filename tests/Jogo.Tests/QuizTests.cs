@@ -242,6 +242,9 @@ public class QuizEscolhaTests : Cena
         quiz.BtQuizProximaP4();
         Host.Frame();
         Assert.Equal("Pergunta:  Perguntas4 1", quiz.MinhaPerguta4.text);
+        quiz.Resposta4(Letra(quiz.A, quiz.B, quiz.C, "Respostas4 1"));
+        Host.Frame();
+        Assert.Equal("Informativo:  Informativo4 1", quiz.Informativo4.text);
     }
 
     [Fact]
@@ -286,8 +289,10 @@ public class QuizEscolhaTests : Cena
         Assert.Equal("Ganhou 10 Moedas Ganhou 4 Pontos", gerais.MoedaGanha6.text);
         buscas.BtQuizProximaP5();
         gerais.BtQuizProximaP6();
-        Host.Frame();
+        Host.Frame(2);
         Assert.Equal("Pergunta:  Perguntas5 1", buscas.MinhaPerguta5.text);
         Assert.Equal("Pergunta:  Perguntas6 1", gerais.MinhaPerguta6.text);
+        Assert.False(buscas.Quiz_Completo.activeSelf);
+        Assert.False(gerais.Quiz_Completo.activeSelf);
     }
 }
