@@ -31,6 +31,18 @@ public class CorridaTests : ComServidor
         return gc;
     }
 
+    // The opponent cars and the race slots, 13 each, all off and locked.
+    static AlterarCarroMaquina Adversarios(Chegada chegada, EscolhaCarro escolha)
+    {
+        var alterar = Desligado<AlterarCarroMaquina>();
+        alterar.chegada = chegada;
+        alterar.carroescolhido = escolha;
+        alterar.CarroMaquinas = Objetos(13);
+        alterar.BloqueioSelecaoCarro = Varios<Image>(13);
+        alterar.CadeadoBloqueio = Objetos(13);
+        return alterar;
+    }
+
     void Pista(int dificuldade, float aceleracaoMaquina)
     {
         PlayerPrefs.SetInt("Dificuldade", dificuldade);
@@ -89,12 +101,7 @@ public class CorridaTests : ComServidor
         var escolha = Ligar(Desligado<EscolhaCarro>());
         escolha.Bt_Carro = new List<Button>();
         escolha.TamanhoCorrida = Varios<Text>(3);
-        var alterar = Desligado<AlterarCarroMaquina>();
-        alterar.chegada = chegada;
-        alterar.carroescolhido = escolha;
-        alterar.CarroMaquinas = Objetos(13);
-        alterar.BloqueioSelecaoCarro = Varios<Image>(13);
-        alterar.CadeadoBloqueio = Objetos(13);
+        var alterar = Adversarios(chegada, escolha);
         var objetoMaquina = alterar.CarroMaquinas[0];
         objetoMaquina.tag = "CarroMaquina";
         objetoMaquina.SetActive(false);
@@ -384,13 +391,8 @@ public class CorridaTests : ComServidor
         escolha.Bt_Carro = Enumerable.Range(0, 13).Select(i => Com<Image>().gameObject.AddComponent<Button>()).ToList();
         escolha.Carro = Objetos(13).Select(o => o.transform).ToList();
         escolha.TamanhoCorrida = Varios<Text>(3);
-        var alterar = Desligado<AlterarCarroMaquina>();
-        alterar.chegada = Desligado<Chegada>();
+        var alterar = Adversarios(Desligado<Chegada>(), escolha);
         alterar.chegada.NumeroChegadaVitoria = 1;
-        alterar.carroescolhido = escolha;
-        alterar.CarroMaquinas = Objetos(13);
-        alterar.BloqueioSelecaoCarro = Varios<Image>(13);
-        alterar.CadeadoBloqueio = Objetos(13);
         var vagas = Desligado<SalvarListaCorrida>();
         vagas.carroescolhido = escolha;
         vagas.CarroMaquinas = Objetos(13);
@@ -416,12 +418,7 @@ public class CorridaTests : ComServidor
 
         // The next session: the saved count opens again every slot up to it.
         Host.UnloadScene();
-        var outra = Desligado<AlterarCarroMaquina>();
-        outra.chegada = Desligado<Chegada>();
-        outra.carroescolhido = Desligado<EscolhaCarro>();
-        outra.CarroMaquinas = Objetos(13);
-        outra.BloqueioSelecaoCarro = Varios<Image>(13);
-        outra.CadeadoBloqueio = Objetos(13);
+        var outra = Adversarios(Desligado<Chegada>(), Desligado<EscolhaCarro>());
         outra.gameObject.SetActive(true);
         Host.Frame();
         Assert.Equal(new[] { false, false, false, false, false, true }, outra.CadeadoBloqueio.Take(6).Select(c => c.activeSelf));
