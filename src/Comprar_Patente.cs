@@ -38,13 +38,13 @@ public class Comprar_Patente : MonoBehaviour
     public void ComprarPatente(int minhapatente)
     {
         // The balance is read once, before both the price check and the withdrawal.
-        int num = this.MeuBanco.InformaValorNoBanco();
+        int saldo = this.MeuBanco.InformaValorNoBanco();
         switch (minhapatente)
         {
             case 1:
                 // Without enough coins the purchase is dropped: no coins are taken and nothing is
                 // saved.
-                if (num >= 50)
+                if (saldo >= 50)
                 {
                     this.MeuBanco.RetirardoBanco(50);
                     // The card key holds the price paid, and the reset writes zero back to it.
@@ -57,7 +57,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 2:
-                if (num >= 100)
+                if (saldo >= 100)
                 {
                     this.MeuBanco.RetirardoBanco(100);
                     PlayerPrefs.SetInt("02", 100);
@@ -67,7 +67,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 3:
-                if (num >= 150)
+                if (saldo >= 150)
                 {
                     this.MeuBanco.RetirardoBanco(150);
                     PlayerPrefs.SetInt("03", 150);
@@ -78,7 +78,7 @@ public class Comprar_Patente : MonoBehaviour
 
             // Prices repeat in groups of three cards: 50, 100, 150.
             case 4:
-                if (num >= 50)
+                if (saldo >= 50)
                 {
                     this.MeuBanco.RetirardoBanco(50);
                     PlayerPrefs.SetInt("04", 50);
@@ -88,7 +88,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 5:
-                if (num >= 100)
+                if (saldo >= 100)
                 {
                     this.MeuBanco.RetirardoBanco(100);
                     PlayerPrefs.SetInt("05", 100);
@@ -98,7 +98,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 6:
-                if (num >= 150)
+                if (saldo >= 150)
                 {
                     this.MeuBanco.RetirardoBanco(150);
                     PlayerPrefs.SetInt("06", 150);
@@ -108,7 +108,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 7:
-                if (num >= 50)
+                if (saldo >= 50)
                 {
                     this.MeuBanco.RetirardoBanco(50);
                     PlayerPrefs.SetInt("07", 50);
@@ -118,7 +118,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 8:
-                if (num >= 100)
+                if (saldo >= 100)
                 {
                     this.MeuBanco.RetirardoBanco(100);
                     PlayerPrefs.SetInt("08", 100);
@@ -128,7 +128,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 9:
-                if (num >= 150)
+                if (saldo >= 150)
                 {
                     this.MeuBanco.RetirardoBanco(150);
                     PlayerPrefs.SetInt("09", 150);
@@ -138,7 +138,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 10:
-                if (num >= 50)
+                if (saldo >= 50)
                 {
                     this.MeuBanco.RetirardoBanco(50);
                     PlayerPrefs.SetInt("10", 50);
@@ -148,7 +148,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 11:
-                if (num >= 100)
+                if (saldo >= 100)
                 {
                     this.MeuBanco.RetirardoBanco(100);
                     PlayerPrefs.SetInt("11", 100);
@@ -158,7 +158,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 12:
-                if (num >= 150)
+                if (saldo >= 150)
                 {
                     this.MeuBanco.RetirardoBanco(150);
                     PlayerPrefs.SetInt("12", 150);
@@ -168,7 +168,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 13:
-                if (num >= 50)
+                if (saldo >= 50)
                 {
                     this.MeuBanco.RetirardoBanco(50);
                     PlayerPrefs.SetInt("13", 50);
@@ -178,7 +178,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 14:
-                if (num >= 100)
+                if (saldo >= 100)
                 {
                     this.MeuBanco.RetirardoBanco(100);
                     PlayerPrefs.SetInt("14", 100);
@@ -188,7 +188,7 @@ public class Comprar_Patente : MonoBehaviour
                 return;
 
             case 15:
-                if (num >= 150)
+                if (saldo >= 150)
                 {
                     this.MeuBanco.RetirardoBanco(150);
                     PlayerPrefs.SetInt("15", 150);

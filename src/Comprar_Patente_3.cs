@@ -38,14 +38,14 @@ public class Comprar_Patente_3 : MonoBehaviour
     public void ComprarPatente3(int minhapatente3)
     {
         // The balance is read once, before the check and the withdrawal.
-        int num = this.MeuBanco.InformaValorNoBanco();
+        int saldo = this.MeuBanco.InformaValorNoBanco();
         switch (minhapatente3)
         {
             // Every era-3 card costs 200. The check, the withdrawal and the saved value all use
             // that same amount.
             case 1:
                 // With fewer than 200 coins nothing is withdrawn or saved.
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("001", 200);
@@ -57,7 +57,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 2:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("002", 200);
@@ -67,7 +67,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 3:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("003", 200);
@@ -77,7 +77,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 4:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("004", 200);
@@ -87,7 +87,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 5:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("005", 200);
@@ -97,7 +97,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 6:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("006", 200);
@@ -107,7 +107,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 7:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("007", 200);
@@ -117,7 +117,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 8:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("008", 200);
@@ -127,7 +127,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 9:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("009", 200);
@@ -137,7 +137,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 10:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("010", 200);
@@ -147,7 +147,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 11:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("011", 200);
@@ -157,7 +157,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 12:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("012", 200);
@@ -167,7 +167,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 13:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("013", 200);
@@ -177,7 +177,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 14:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("014", 200);
@@ -187,7 +187,7 @@ public class Comprar_Patente_3 : MonoBehaviour
                 return;
 
             case 15:
-                if (num >= 200)
+                if (saldo >= 200)
                 {
                     this.MeuBanco.RetirardoBanco(200);
                     PlayerPrefs.SetInt("015", 200);

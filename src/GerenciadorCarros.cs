@@ -55,7 +55,7 @@ public class GerenciadorCarros : MonoBehaviour
     public GameObject PainelPausar;
 
     //controla a escolha do carro
-    int CarroEcolhido = new int();
+    int CarroEscolhido;
 
     //se o carro da corrida foi selecionado
     public bool CarroSelecionado = false;
@@ -115,12 +115,12 @@ void Start()
 
     public void EscolhaCarro(int numCar)
     {
-        CarroEcolhido = numCar;
+        CarroEscolhido = numCar;
     }
 
     public int InformaCarro()
     {
-        return CarroEcolhido;
+        return CarroEscolhido;
     }
 
     /// <summary>

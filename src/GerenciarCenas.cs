@@ -80,10 +80,10 @@ public class GerenciarCenas : MonoBehaviour
         int NumeroResult = carroliberado.NumeroDesbloqueioToral;
         if (PlayerPrefs.HasKey("DesbloqueioCorridaSave"))
         {
-            int Num = PlayerPrefs.GetInt("DesbloqueioCorridaSave");
+            int salvo = PlayerPrefs.GetInt("DesbloqueioCorridaSave");
 
-            if (NumeroResult < Num)
-            { NumeroResult = Num; }
+            if (NumeroResult < salvo)
+            { NumeroResult = salvo; }
         }
 
         // Locks are only ever removed here, never put back.

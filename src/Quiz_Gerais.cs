@@ -615,12 +615,12 @@ public class Quiz_Gerais : MonoBehaviour
     public void PreencheResposta()
     {
         //Randomiza o crescer de um numero entre 0 e 9
-        int AcertouErrado = Random.Range(0, 10);
+        int escolha = Random.Range(0, 10);
 
         // Random.Range with ints excludes 10, giving 0 to 9. The correct answer lands on A for 0-2
         // (3 in 10), B for 3-6 (4 in 10) and C for 7-9 (3 in 10). RespostaErrada6 always takes the
         // earlier free slot.
-        if(AcertouErrado < 3)
+        if(escolha < 3)
         {
             if (BancoPerguntas.Perguntas6.Count > 0)
             {
@@ -631,7 +631,7 @@ public class Quiz_Gerais : MonoBehaviour
         }
         else
         {
-            if(AcertouErrado < 7)
+            if(escolha < 7)
             {
                 if (BancoPerguntas.Perguntas6.Count > 0)
                 {

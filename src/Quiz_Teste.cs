@@ -139,31 +139,31 @@ public class Quiz_Teste : MonoBehaviour
     }
 
     /// <summary>
-    /// resposta4 is "A", "B" or "C". Any other string leaves resp4 as a single space.
+    /// resposta4 is "A", "B" or "C". Any other string leaves respostajogador as a single space.
     /// </summary>
     public void Resposta4(string resposta4)
     {
-        string resp4 = " ";
+        string respostajogador = " ";
 
         if (resposta4 == "A")
         {
-            resp4 = A.text;
+            respostajogador = A.text;
         }
         if (resposta4 == "B")
         {
-            resp4 = B.text;
+            respostajogador = B.text;
         }
         if (resposta4 == "C")
         {
-            resp4 = C.text;
+            respostajogador = C.text;
         }
         // Attempt level sent with the record: 0 on the first try, 1 after one wrong answer, 2
         // after two or more.
-        int pontuacao = (erradoZero? 2 : errado? 1: 0);
-        ServidorJogo.RegistrarQuiz("class", Numero_Class_Pergunta, resp4, BancoPerguntas.Respostas4[Numero_Class_Pergunta], pontuacao);
+        ServidorJogo.RegistrarQuiz("class", Numero_Class_Pergunta, respostajogador, BancoPerguntas.Respostas4[Numero_Class_Pergunta],
+            erradoZero ? 2 : (errado ? 1 : 0));
 
         // The comparison ignores case but not surrounding spaces.
-        if (resp4.ToLower() == BancoPerguntas.Respostas4[Numero_Class_Pergunta].ToLower())
+        if (respostajogador.ToLower() == BancoPerguntas.Respostas4[Numero_Class_Pergunta].ToLower())
         {
             if (Numero_Class_Pergunta != ValorTotalPerguntasClass)
             {

@@ -61,12 +61,12 @@ public class SalvarListaCorrida : MonoBehaviour
     {
         if (PlayerPrefs.HasKey("DesbloqueioCorridaSave"))
         {
-            int pontosBkp = PlayerPrefs.GetInt("DesbloqueioCorridaSave");
+            int salvo = PlayerPrefs.GetInt("DesbloqueioCorridaSave");
             // The saved value can only raise the count, never lower it.
-            if (pontosBkp > NumeroDesbloqueioToral)
+            if (salvo > NumeroDesbloqueioToral)
             {
-                NumeroDesbloqueioToral = pontosBkp;
-                NumeroCarroDesbloqueio = pontosBkp;
+                NumeroDesbloqueioToral = salvo;
+                NumeroCarroDesbloqueio = salvo;
             }
         }
         Debug.Log("PISTA: " + NumeroDesbloqueioToral.ToString());

@@ -255,13 +255,13 @@ public class Tecnologia_Era3 : MonoBehaviour
         // Ascending bubble sort in place, always doing vetor.Length - 1 full passes with no early
         // exit. Example: {30, 10, 20} becomes {10, 20, 30}. Arrays of length 0 or 1 are left as
         // they are.
-        for (int pro = 0; pro < vetor.Length - 1; pro++)
-            for (int achou = 0; achou < vetor.Length - 1; achou++)
-                if (vetor[achou] > vetor[achou + 1])
+        for (int passada = 0; passada < vetor.Length - 1; passada++)
+            for (int i = 0; i < vetor.Length - 1; i++)
+                if (vetor[i] > vetor[i + 1])
                 {
-                    int valor = vetor[achou];
-                    vetor[achou] = vetor[achou + 1];
-                    vetor[achou + 1] = valor;
+                    int valor = vetor[i];
+                    vetor[i] = vetor[i + 1];
+                    vetor[i + 1] = valor;
                 }
     }
     /// <summary>
