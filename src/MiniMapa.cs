@@ -110,13 +110,13 @@ public class MiniMapa : MonoBehaviour
     public void CarMaquina()
     {
 
-        Carro1Maquina = CarroMaquina.CarroMaquinas[NumeroCarMaquina].GetComponent<Transform>();
+        Carro1Maquina = CarroMaquina.CarroMaquinas[NumeroCarMaquina].transform;
          // The ratio assumes the start is near x = 0 and the finish is at a positive x. For
          // example, x 30 against a finish at 60 gives 0.5, and 0.51 after the nudge below.
          // fillAmount is clamped to 0..1.
-         mapa1Maquina.fillAmount = Carro1Maquina.transform.position.x / LinhaChegada.transform.position.x;
+         mapa1Maquina.fillAmount = Carro1Maquina.position.x / LinhaChegada.position.x;
 
-        if (Carro1Maquina.transform.position.x < LinhaChegada.transform.position.x)
+        if (Carro1Maquina.position.x < LinhaChegada.position.x)
         {
 
             // Adds 0.01 while the car is short of the line.
@@ -129,10 +129,10 @@ public class MiniMapa : MonoBehaviour
     public void CarJogador()
     {
         // InformaResultado reads Carro2Jogador for the distance shown in the results.
-        Carro2Jogador = CarroJogador.CarroJogadorCorrida[NumeroCarJogador].GetComponent<Transform>();
+        Carro2Jogador = CarroJogador.CarroJogadorCorrida[NumeroCarJogador].transform;
 
-        mapa2Jogador.fillAmount = Carro2Jogador.transform.position.x / LinhaChegada.transform.position.x;
-        if (Carro2Jogador.transform.position.x < LinhaChegada.transform.position.x)
+        mapa2Jogador.fillAmount = Carro2Jogador.position.x / LinhaChegada.position.x;
+        if (Carro2Jogador.position.x < LinhaChegada.position.x)
         {
 
             mapa2Jogador.fillAmount = mapa2Jogador.fillAmount + 0.01f;

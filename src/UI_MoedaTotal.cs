@@ -6,7 +6,7 @@ public class UI_MoedaTotal : MonoBehaviour
     private void Start()
     {
         this.MeuBanco = GameObject.FindGameObjectWithTag("GameController").GetComponent<Banco>();
-        this.MeuTexto = base.GetComponent<Text>();
+        this.MeuTexto = GetComponent<Text>();
     }
 
     private void Update()

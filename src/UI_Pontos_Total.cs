@@ -6,7 +6,7 @@ public class UI_Pontos_Total : MonoBehaviour
     private void Start()
     {
         this.MeuBancoPontos = GameObject.FindGameObjectWithTag("GameController").GetComponent<Banco>();
-        this.MeuTextoPontos = base.GetComponent<Text>();
+        this.MeuTextoPontos = GetComponent<Text>();
     }
 
     private void Update()

@@ -70,15 +70,13 @@ public class ZoomQuizPatente : MonoBehaviour
         if (alteracao <= LimitadorMin)
         {
             alteracao = LimitadorMin;
-            Vidro.gameObject
-            .GetComponent<Image>().raycastTarget = true;
+            Vidro.GetComponent<Image>().raycastTarget = true;
 
         }
         else
         {
             //Desativa o vidro para poder clicar nos botões
-            Vidro.gameObject
-            .GetComponent<Image>().raycastTarget = false;
+            Vidro.GetComponent<Image>().raycastTarget = false;
         }
 
         if (alteracao >= LimitadorMax)
@@ -133,14 +131,12 @@ public class ZoomQuizPatente : MonoBehaviour
 
             diminue = false;
             tempo = 0;
-            Vidro.gameObject
-            .GetComponent<Image>().raycastTarget = true;
+            Vidro.GetComponent<Image>().raycastTarget = true;
         }
         else
         {
             //Desativa o vidro para poder clicar nos botões
-            Vidro.gameObject
-            .GetComponent<Image>().raycastTarget = false;
+            Vidro.GetComponent<Image>().raycastTarget = false;
         }
     }
 
